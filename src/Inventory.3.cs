@@ -1525,7 +1525,7 @@ public partial class Inventory : MonoBehaviour
                     //--------------------------------------
                     if (!_repeirs)
                         if (_currentSubject != null)
-                            if (_currentSubject.TypeSubj != ConstructorSubject.TypeSubject.Empty)
+                            if (_currentSubject.TypeSubj != ConstructorSubject.TypeSubject.None)
                             {
                                 if (!Equipment.BasketGO.activeSelf)
                                 {

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System;
 using UnityEngine.UI;
 
-public class Inventory:MonoBehaviour{
-	public static int _QuantityClipsOfAdvertising;
-	private float _posQueue;
+public partial class Inventory:MonoBehaviour{
 	public float QueueInt {
 		get{return _posQueue;}
 		// Clamps the queue offset to the range from -1.8 screen widths up to 0. With a 1000 px
@@ -19,34 +17,9 @@ public class Inventory:MonoBehaviour{
 		}
     }
 
-	public static List<int> _CurrentCharUnit=new List<int>();
-	public static List<int> _CurrentPoint=new List<int>();
-	public static GameObject _CurtainIconCharacterU;
-	public static GameObject _CurtainGUIEquipment;
-	public static GameObject _CurtainInventory;
-	public static bool _Equipment;
-	public static bool _Inventory;
-	public static bool _CharacterInformation;
-	public static bool _PointInformation;
-	public static bool _JoinBool;
-	public static bool _touls;
-	public static bool _save;
-	public static bool _load;
-	public static bool _queueBool;
-	public static bool _diplomacy;
-	public static bool _taskBool;
-	public static bool _taskReward;
-	public static bool _taskChoice;
-	public static bool _gameOver;
 
-	public static AudioSource SoundMenu;
-	public static AudioClip effectBip;
-	public static AudioClip effectPaw;
-	public static AudioClip effectEmpty;
 
-	public static int _currentCharacterNumber;
 
-	private static int _artRespawnTime;
 	/// <summary>
 	/// Counts artefact respawn ticks. Values from 0 to 199 are stored, 200 wraps to 0, and anything
 	/// above 200 is ignored, so the previous value stays.
@@ -82,7 +55,6 @@ public class Inventory:MonoBehaviour{
 		}
 	}
 
-	private static float _CurWeigh;
 	/// <summary>
 	/// Writes the static carry weight for the character at CharacterMotion._curCharacter. It must
 	/// run before MoveCalc, which only reads the stored result.
@@ -108,7 +80,6 @@ public class Inventory:MonoBehaviour{
 		_CurWeigh-=Data.CharacterD[CharacterMotion._curCharacter].SuitChar.Force;
 	}
 
-	private static int _CalcWeigh;
     /// <summary>
     /// Turns the last computed carry weight into a movement value from 6 (light) down to 1 (50 or
     /// more). The bands do not overlap and each lower bound is inclusive. A weight of 20 gives 4,
@@ -291,7 +262,6 @@ public class Inventory:MonoBehaviour{
 		}
 	}
 
-	public static List<int>_FigherGroup=new List<int>();
 	/// <summary>
 	/// Rebuilds the list of living characters that share the current character's type. The current
 	/// character itself is included when alive, so the list is empty only when it is dead.
@@ -304,7 +274,6 @@ public class Inventory:MonoBehaviour{
 			}
 		}
 	}
-	public static ConstructorSubject _RewardAdvertisingSubject ;
 	/// <summary>
 	/// Chooses the ad reward from the current character's Skill tier and the ad counter. Each tier
 	/// first sets a default, used when the counter is 0 or outside 1..10. Then at most one of the
@@ -451,8 +420,6 @@ public class Inventory:MonoBehaviour{
 		}
 	}
 
-	public static bool _NoneIntertnet;
-	public static bool _NoneDevice;
 	/// <summary>
 	/// Starts Unity Ads only on platforms that report support. The second Initialize argument is
 	/// false, which is test mode off. Unsupported devices only set _NoneDevice, and the internet

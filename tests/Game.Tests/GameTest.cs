@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Each test starts the host on a fresh data folder, as a player starts the game.</summary>
+public abstract class GameTest : IDisposable
+{
+    protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+    protected GameTest()
+    {
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
+        Engine.errors.Clear();
+        Program.Start();
+    }
+
+    public void Dispose()
+    {
+        try { Directory.Delete(dataPath, true); } catch (IOException) { }
+    }
+
+    protected void Do(params string[] commands)
+    {
+        foreach (string c in commands)
+        {
+            string said = Program.Command(c);
+            Assert.True(said == null, c + ": " + said);
+        }
+    }
+
+    protected bool Shows(string text) { return GUI.controls.Any(c => c.text.Contains(text)); }
+
+    /// <summary>Starts a new game at the given difficulty button and waits for Kordon.</summary>
+    protected void NewGame(string difficulty = "Новичок")
+    {
+        Do("click Новая игра", "click " + difficulty, "wait 1");
+        Assert.Equal("Kordon", Application.loadedLevelName);
+    }
+
+    protected void NoErrors() { Assert.True(Engine.errors.Count == 0, string.Join("\n", Engine.errors)); }
+}
