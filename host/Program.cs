@@ -64,9 +64,8 @@ public static class Program
         int n = 0;
         foreach (GUIControl c in GUI.controls)
         {
-            if (c.text == "") continue;
-            if (c.kind == "button") sb.AppendLine("  [" + (++n) + "] " + c.text);
-            else sb.AppendLine("      " + c.text);
+            if (c.kind == "button") sb.AppendLine("  [" + (++n) + "] " + (c.text != "" ? c.text : "(area " + c.rect + ")"));
+            else if (c.text != "") sb.AppendLine("      " + c.text);
         }
         List<GameObject> taps = Tappables();
         for (int i = 0; i < taps.Count; i++) sb.AppendLine("  <" + (i + 1) + "> " + taps[i].name + ": " + Shown(taps[i]));
@@ -79,7 +78,7 @@ public static class Program
         int n;
         List<GameObject> taps = Tappables();
         if (int.TryParse(what, out n) && n >= 1 && n <= taps.Count) return taps[n - 1];
-        return taps.FirstOrDefault(g => g.name == what) ?? GameObject.Find(what);
+        return taps.FirstOrDefault(g => g.name == what || Shown(g) == what) ?? GameObject.Find(what);
     }
 
     /// <summary>Carries out one command; returns what to tell the player, or null.</summary>
@@ -92,7 +91,7 @@ public static class Program
         {
             case "click":
                 {
-                    List<GUIControl> buttons = Buttons().Where(c => c.text != "").ToList();
+                    List<GUIControl> buttons = Buttons();
                     int n;
                     GUIControl b = int.TryParse(arg, out n) && n >= 1 && n <= buttons.Count ? buttons[n - 1]
                         : buttons.FirstOrDefault(c => c.text == arg || c.text == "[" + arg + "]") ?? buttons.FirstOrDefault(c => c.text.Contains(arg));

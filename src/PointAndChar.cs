@@ -842,7 +842,12 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 		}
 	}
 	
-	public static void NavigationTaskPoint()
+	/// <summary>
+	/// Traces the route from the target hex back to the acting character's hex into _NextGex (the
+	/// character's hex last), counts it in _DistansMove and tints it: the part this turn's points
+	/// reach in cyan, the rest greyed.
+	/// </summary>
+	public static void TraceRoute(ConstructorGex target)
 	{
 		// Clears the markers and highlight left by the previous route before a new one is built.
 		// Each hex in _NextGex may hold one marker child. GameObject.Find is called with the hex
@@ -868,18 +873,13 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 			}
 			CharacterMotion._NextGex.Clear();
 		}
-		// The task point is found by matching the world position of its hex against the task icon.
-		// Exact Vector3 equality is used, so the icon must sit exactly on the hex position.
-		for(int t = 0; t < Data.Points.Count; t++)
+		// The target hex is added twice. The first copy stays as the route's end. The second
+		// is the slot that the neighbour search overwrites on each step.
+		if(target != null)
 		{
-			if(Data.Points[t].curGexPoint.GexGO.transform.position == CharacterMotion.taskIcon.transform.position)
-			{
-				// The task hex is added twice. The first copy stays as the route's end. The second
-				// is the slot that the neighbour search overwrites on each step.
-				CharacterMotion._NextGex.Add(Data.Points[t].curGexPoint);
-				CharacterMotion._NextGex.Add(Data.Points[t].curGexPoint);
-				CharacterMotion._CurGex = Data.Points[t].curGexPoint;
-			}
+			CharacterMotion._NextGex.Add(target);
+			CharacterMotion._NextGex.Add(target);
+			CharacterMotion._CurGex = target;
 		}
 		// If the task hex is already the character's hex, no trace runs and the route is just the
 		// two seeded copies.
@@ -1095,8 +1095,24 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 		{
 			Inventory._StateCharacter = false;
 		}
+	}
+
+	public static void NavigationTaskPoint()
+	{
+		// The task point is found by matching the world position of its hex against the task icon.
+		// Exact Vector3 equality is used, so the icon must sit exactly on the hex position.
+		ConstructorGex taskGex = null;
+		for(int t = 0; t < Data.Points.Count; t++)
+		{
+			if(Data.Points[t].curGexPoint.GexGO.transform.position == CharacterMotion.taskIcon.transform.position)
+			{
+				taskGex = Data.Points[t].curGexPoint;
+				Data.TaskAll[Inventory._TaskNum].NumberInLib = taskGex.ID;
+			}
+		}
+		TraceRoute(taskGex);
 		// The target marker and _TurGex are taken from the task's NumberInLib index into GexLib,
-		// not from the hex found by position above.
+		// the hex of the task point found above.
 		CharacterMotion._Turget.transform.position = Gexa.GexLib[Data.TaskAll[Inventory._TaskNum].NumberInLib].GexGO.transform.position;
 		CharacterMotion._TurgetGexName = Gexa.GexLib[Data.TaskAll[Inventory._TaskNum].NumberInLib].GexGO.name;
 		CharacterMotion._TurGex = Gexa.GexLib[Data.TaskAll[Inventory._TaskNum].NumberInLib];
