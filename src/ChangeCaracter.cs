@@ -74,10 +74,12 @@ public class ChangeCaracter : MonoBehaviour
         {
             Data.CharacterD.Insert(CharacterMotion._curCharacter, new Scientist());
         }
-        // "Mute" must hold text that bool.Parse accepts ("True"/"False", case-insensitive); a
-        // missing or other value throws before the position is set.
+        // The saved sound applies only once a settings screen has saved it.
+        if (PlayerPrefs.HasKey("Mute"))
+        {
         Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().mute = bool.Parse(PlayerPrefs.GetString("Mute"));
         Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
+        }
         bool z = false;
         // The first point whose ControlInt equals the newcomer's TypeChInt becomes its spawn tile,
         // and a random tile becomes its task.

@@ -362,17 +362,24 @@ public class CharacterMotion : MonoBehaviour
     /// </summary>
     public static void FoundCharAndPointInPoint()
     {
+        FoundCharAndPointInPoint(Data.CharacterD[_curCharacter].CurGexChar);
+    }
+    /// <summary>
+    /// The same for any hex: the one a tap on the map chose.
+    /// </summary>
+    public static void FoundCharAndPointInPoint(ConstructorGex gex)
+    {
         Inventory._CurrentCharUnit.Clear(); Inventory._CurrentPoint.Clear();
         for (int i = 0; i < Data.CharacterD.Count; i++)
         {
-            if (Data.CharacterD[i].CurGexChar == Data.CharacterD[_curCharacter].CurGexChar)
+            if (Data.CharacterD[i].CurGexChar == gex)
             {
                 Inventory._CurrentCharUnit.Add(i);
             }
         }
         for (int i = 0; i < Data.Points.Count; i++)
         {
-            if (Data.Points[i].curGexPoint == Data.CharacterD[_curCharacter].CurGexChar)
+            if (Data.Points[i].curGexPoint == gex)
             {
                 Inventory._CurrentPoint.Add(i);
             }

@@ -20,13 +20,8 @@ public class GexTouch : MonoBehaviour, IPointerClickHandler
 			CharacterMotion._Turget.transform.position = gex.GexGO.transform.position;
 			PointAndChar.TraceRoute(gex);
 
-			// Who and what stands on the hex, as FoundCharAndPointInPoint collects for the
-			// character's own hex.
-			Inventory._CurrentCharUnit.Clear(); Inventory._CurrentPoint.Clear();
-			for (int i = 0; i < Data.CharacterD.Count; i++)
-				if (Data.CharacterD[i].CurGexChar == gex) Inventory._CurrentCharUnit.Add(i);
-			for (int i = 0; i < Data.Points.Count; i++)
-				if (Data.Points[i].curGexPoint == gex) Inventory._CurrentPoint.Add(i);
+			// Who and what stands on the hex.
+			CharacterMotion.FoundCharAndPointInPoint(gex);
 
 			if (CharacterMotion.PointInform != null) Destroy(CharacterMotion.PointInform);
 			CharacterMotion.PointInform = (GameObject)Instantiate(Resources.Load("Prefabs/PointInformation"));

@@ -76,7 +76,7 @@ public class GrenadeUse : MonoBehaviour
 		{
 			Inventory._CurProtectoinSuit = Data.CharacterD[Inventory._CurrentCharUnit[i]].SuitChar.Protection + Data.CharacterD[Inventory._CurrentCharUnit[i]].ArtChar.Protection;
 			// Example: protection 200 with suit state 50 gives 200 / 1000 * 50 = 10.
-			Inventory._CurProtectoinSuit = (Inventory._CurProtectoinSuit / 1000) * Data.CharacterD[Inventory._currentCharacterNumber].SuitChar.State;    // защита костюма, чем лучше тем больше.
+			Inventory._CurProtectoinSuit = (Inventory._CurProtectoinSuit / 1000) * Data.CharacterD[Inventory._CurrentCharUnit[i]].SuitChar.State;    // защита костюма, чем лучше тем больше.
 			Inventory._CurDamage = DamageOfCurrentGrenade - Inventory._CurProtectoinSuit;              // наносимое повреждение от оружия с учетом защиты
 			Inventory._CurDamage *= SaveLoad.Difficulty;
 			// The floor of 1 means a hit always does some damage, even through high protection or

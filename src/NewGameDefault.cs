@@ -56,7 +56,7 @@ public static class NewGameDefault
     static readonly string[] FirstNames = { "Ваня", "Витя", "Коля", "Федя", "Колян", "Андрюха", "Миха", "Саня", "Вова", "Серега", "Дима", "Антон" };
     static readonly string[] Nicks = { "Травмай", "Бочка", "Каравай", "Зубило", "Шкет", "Арбуз", "Танк", "Ветер", "Шаман", "Таран", "Тополь", "Молоток" };
 
-    const int GuardsPerPoint = 2;
+    const int GuardsPerPoint = 3;
     const int HeroGex = 203; // Hero's start hex, as in the Hero constructor.
 
     class P

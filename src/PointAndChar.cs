@@ -54,7 +54,7 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 			Inventory._PointInf = false;
 			// Move an allied squad member along. The game only looks for one when more than one
 			// unit is selected and the character list has more than 15 entries. Index 0 is skipped
-			// in the loop.
+			// in the loop, and only the first ally found goes, as in the IMGUI action.
 			if(Inventory._CurrentCharUnit.Count > 1 && Data.CharacterD.Count > 15)
 			{
 				for(int p = 0; p < Inventory._CurrentCharUnit.Count; p++)
@@ -62,10 +62,8 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 					if(Inventory._CurrentCharUnit[p] != 0 && Data.CharacterD[Inventory._CurrentCharUnit[p]].ControlGamer)
 					{
 						Inventory.UnionCharacter = Data.CharacterD[Inventory._CurrentCharUnit[p]];
-						// Removing the character by index while looping over indices shifts every
-						// later character down by one. Any later index in _CurrentCharUnit then
-						// points at a different character than before.
 						Data.CharacterD.RemoveAt(Inventory._CurrentCharUnit[p]);
+						break;
 					}
 				}
 			}
@@ -294,10 +292,10 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 			CharacterMotion.PointInform.transform.GetChild(0).GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, Screen.height / 3);
 			PointAct();
 		}
-		// Any entry that is not a point, task, reload or artifact is treated as a character row.
-		// The row's first text child holds the unit name, which is matched against CharUnits.name
-		// to find the character.
-		if (transform.GetComponentInChildren<RawImage>().texture.name != "Star" && transform.GetComponentInChildren<RawImage>().texture.name != "Tasks0" &&
+		// Any entry that is not a point, task, route, reload or artifact is treated as a character
+		// row. The row's first text child holds the unit name, which is matched against
+		// CharUnits.name to find the character.
+		if (transform.GetComponentInChildren<RawImage>().texture.name != "Star" && transform.GetComponentInChildren<RawImage>().texture.name != "Tasks0" && transform.GetComponentInChildren<RawImage>().texture.name != "compass" &&
 		    transform.GetComponentInChildren<Text>().text != "Перезарядить оружие" && transform.GetComponentInChildren<Text>().text != "Найден артефакт")
 		{
 			CharacterMotion.BGofPointAndChar = (GameObject)Instantiate(Resources.Load("Prefabs/BGofPointAndChar"));

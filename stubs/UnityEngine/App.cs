@@ -73,6 +73,7 @@ namespace UnityEngine
     {
         class NullAsEmpty : JsonConverter<string>
         {
+            public override bool HandleNull { get { return true; } }
             public override string Read(ref Utf8JsonReader r, Type t, JsonSerializerOptions o) { return r.GetString(); }
             public override void Write(Utf8JsonWriter w, string v, JsonSerializerOptions o) { w.WriteStringValue(v ?? ""); }
         }

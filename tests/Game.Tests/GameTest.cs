@@ -39,5 +39,20 @@ public abstract class GameTest : IDisposable
         Assert.Equal("Kordon", Application.loadedLevelName);
     }
 
+    /// <summary>New game, then the two story screens closed, as a player does.</summary>
+    protected void OnKordon()
+    {
+        NewGame();
+        Do("click 1", "click 1");
+    }
+
+    /// <summary>Puts character k on hex number g, as a walk there would.</summary>
+    protected static void Place(int k, int g)
+    {
+        Data.CharacterD[k].CurGexChar = Gexa.GexLib[g];
+        Data.CharacterD[k].TaskGexChar = Gexa.GexLib[g];
+        Data.CharacterD[k].CharUnits.transform.position = Gexa.GexLib[g].GexGO.transform.position;
+    }
+
     protected void NoErrors() { Assert.True(Engine.errors.Count == 0, string.Join("\n", Engine.errors)); }
 }

@@ -3,13 +3,6 @@ using Xunit;
 
 public class MapTests : GameTest
 {
-    /// <summary>New game, then the two story screens closed, as a player does.</summary>
-    void OnKordon()
-    {
-        NewGame();
-        Do("click 1", "click 1");
-    }
-
     [Fact]
     public void TappedHexThreeStepsAwayIsWalkedWithTheMovePoints()
     {
