@@ -80,10 +80,15 @@ namespace UnityEngine
             Send(mb, "Awake");
         }
 
+        static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+
         /// <summary>Calls a message method (private ones too) by name, as the engine does; exceptions are logged.</summary>
         static void Send(MonoBehaviour mb, string message)
         {
-            MethodInfo m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            MethodInfo m;
+            string key = mb.GetType().FullName + ":" + message;
+            if (!messages.TryGetValue(key, out m))
+                messages[key] = m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (m == null) return;
             try
             {
