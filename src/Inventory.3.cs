@@ -1016,6 +1016,7 @@ public partial class Inventory : MonoBehaviour
                         CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize += 0.25f;
                         if (CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize > 7.5f)
                             CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize = 7.5f;
+                        DataManager.sizeMap = CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize;
                     }
 
                     if (GUI.Button(new Rect(_posY2, _posY8, _posY8, _posY8), _plus, _guiIconGroup))
@@ -1023,6 +1024,7 @@ public partial class Inventory : MonoBehaviour
                         CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize -= 0.25f;
                         if (CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize < 4f)
                             CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize = 4f;
+                        DataManager.sizeMap = CharacterMotion._CameraCM.GetComponentInChildren<Camera>().orthographicSize;
                     }
 
                     // The shown percentage is GameSpeed * 17.9 truncated. For example, a GameSpeed
