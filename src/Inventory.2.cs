@@ -321,6 +321,7 @@ public partial class Inventory : MonoBehaviour
 			CurWeigh();
 			MoveCalc();
 			HungerTest();
+			_Range = Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Range;
 			// Index 0 is skipped. A character stays player-controlled only if it shares character
 			// 0's type.
 			for(int g = 1; g < Data.CharacterD.Count; g++){
