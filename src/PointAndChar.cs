@@ -272,10 +272,9 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 				CharacterMotion.NameChild.transform.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, Screen.height / 5);
 				CharacterMotion.NameChild.transform.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, Screen.height / 12);
 			}
-			// This runs after both branches and uses whichever PanelInfChild was created last. When
-			// neither ran (the target died and points remain), the last row is in the hidden pop-up.
-			if(CharacterMotion.PanelInfChild.activeInHierarchy)
-				CharacterMotion.PanelInfChild.GetComponentInChildren<GridLayoutGroup>().cellSize = new Vector2(Inventory._posY9, Inventory._posY9);
+			// This runs after both branches and uses whichever PanelInfChild was created last. It
+			// needs at least one of them to have run in this press or an earlier one.
+			CharacterMotion.PanelInfChild.GetComponentInChildren<GridLayoutGroup>().cellSize = new Vector2(Inventory._posY9, Inventory._posY9);
 			return;
 		}
 		else if(transform.GetComponentInChildren<Text>().text == "Завершить ход" || transform.GetComponentInChildren<RawImage>().texture.name == "CompleteMoveWhite")

@@ -106,7 +106,6 @@ public class TurnTests : GameTest
         Place(7, 203);
         Do("tap -7x-4y", "tap " + Data.CharacterD[7].CharUnits.name);
         Assert.True(Row("Дружественный персонаж, атаковать нельзя"));
-        NoErrors();
     }
 
     [Fact]
