@@ -687,6 +687,7 @@ public class Methods : MonoBehaviour {
                             Inventory.SoundMenu.clip = Inventory.effectNews;
                             Inventory.SoundMenu.Play();
 
+                            Inventory._EmptyTask = Data.TaskAll[i];
                             Data.TaskAll[i] = new TaskAdditionalEmptySubj2();
                             Data.TaskAll[i].ImageTask = Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].ImageChar;
                             // The reward is 1.5 times the item's cost, using integer division. For
@@ -695,10 +696,8 @@ public class Methods : MonoBehaviour {
 
                             // Mutant parts handed to faction 11 pay double instead. For example, a
                             // cost of 101 gives 202.
-                            if (Data.Points[Inventory._CurrentPoint[0]].ControlInt == 11 && Data.TaskAll[i].NameTask == "Принести часть тела мутанта")
+                            if (Data.Points[Inventory._CurrentPoint[0]].ControlInt == 11 && Inventory._EmptyTask.NameTask == "Принести часть тела мутанта")
                             {
-                                // NameTask is read from the replacement task here. This only
-                                // matches if that stage keeps the mutant-part name.
                                 Data.TaskAll[i].RewardMoney = Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[k].CostSubject * 2;
                             }
 
@@ -902,9 +901,8 @@ public class Methods : MonoBehaviour {
                 }
             }
 
-            // A stage with this name matches here but is replaced by the same class as the
-            // schematic delivery.
-            if (Data.TaskAll[i].NameTask == "Декодер доставлен" && Data.TaskAll[i].NamePointTask == Data.Points[Inventory._CurrentPoint[0]].namePoint)
+            // The decoder delivery moves to its delivered stage, which RemoveTask clears.
+            if (Data.TaskAll[i].NameTask == "Принести Декодер" && Data.TaskAll[i].NamePointTask == Data.Points[Inventory._CurrentPoint[0]].namePoint)
             {
                 for (int k = 0; k < 10; k++)
                 {
@@ -916,7 +914,7 @@ public class Methods : MonoBehaviour {
                         Inventory.SoundMenu.Play();
 
                         Inventory._EmptyTask = Data.TaskAll[i];
-                        Data.TaskAll[i] = new TaskAdditionalEmptyMonolith1();
+                        Data.TaskAll[i] = new TaskAdditionalDecoderMonolith0();
                         Data.TaskAll[i].KillCharacterName = Inventory._EmptyTask.KillCharacterName;
                         Data.TaskAll[i].NamePointTask = Inventory._EmptyTask.NamePointTask;
                         Data.TaskAll[i].ImageTask = Inventory._EmptyTask.ImageTask;

@@ -88,4 +88,29 @@ public class TaskTests : GameTest
         Do("click [Exit64]");
         NoErrors();
     }
+
+    [Fact]
+    public void DecoderAndFactionElevenMutantPartReachTheirDeliveredStages()
+    {
+        OnKordon();
+        ConstructorPoints village = Data.Points.First(p => p.namePoint == "Деревня новичков");
+        village.ControlInt = 8;
+        Data.CharacterD[0].TypeChInt = 8;
+        DataManager.Status[0, 8] = 3;
+        Place(0, 81);
+        Do("tap -9x-10y", "click [Star]", "click [Use]", "click Принести Декодер", "click Принять");
+        Data.CharacterD[0].CharBackpack[1] = Data.TaskAll.Last().QuestSubject;
+        int cash = Data.CharacterD[0].Cash;
+        Do("click [Quit1]", "click [Stock96]", "click 1", "click [Quit1]");
+        Assert.Equal(cash + 1000, Data.CharacterD[0].Cash);
+        Assert.Equal(2, Data.TaskAll.Count);
+        village.ControlInt = 11;
+        Do("click [Star]", "click [Use]", "click Принести часть тела мутанта", "click Принять");
+        ConstructorSubject part = Data.TaskAll.Last().QuestSubject;
+        Data.CharacterD[0].CharBackpack[1] = part;
+        Do("click [Quit1]", "click [Stock96]");
+        Assert.Equal(part.CostSubject * 2, Data.TaskAll.Last().RewardMoney);
+        Do("click 1", "click [Quit1]");
+        NoErrors();
+    }
 }
