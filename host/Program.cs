@@ -109,9 +109,10 @@ public static class Program
             case "drag":
                 {
                     string[] ft = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    GameObject from = ft.Length == 2 ? Named(ft[0]) : null, to = ft.Length == 2 ? Named(ft[1]) : null;
-                    if (from == null || to == null) return "usage: drag FROM TO (object names)";
-                    Engine.Drag(from, to);
+                    GameObject from = ft.Length == 2 ? Named(ft[0]) : null;
+                    if (from == null) return "usage: drag FROM TO (object names)";
+                    // The target is found at the drop: Basket and UseSubject show only once a drag begins.
+                    if (!Engine.Drag(from, () => Named(ft[1]))) { Engine.Run(Settle); return "no such object: " + ft[1] + " (dropped back)"; }
                     break;
                 }
             case "wait":

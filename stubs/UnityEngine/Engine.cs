@@ -291,21 +291,27 @@ namespace UnityEngine
         }
 
         /// <summary>A drag from one object to another: press, begin, drag, then end with the raycast on the target.</summary>
-        public static void Drag(GameObject from, GameObject to)
+        public static void Drag(GameObject from, GameObject to) { Drag(from, () => to); }
+
+        /// <summary>The same, with the target found at the drop, after the drag began (a target may be shown only then);
+        /// false if there is none, and then the item is dropped back on its own slot.</summary>
+        public static bool Drag(GameObject from, Func<GameObject> target)
         {
             MonoBehaviour owner;
             PointerEventData e = Pointer(from);
             IPointerDownHandler down = Handler<IPointerDownHandler>(from, out owner);
             if (down != null) Call(() => down.OnPointerDown(e));
             IBeginDragHandler begin = Handler<IBeginDragHandler>(from, out owner);
-            if (begin == null) return;
+            if (begin == null) return true;
             GameObject dragged = owner.gameObject;
             Call(() => begin.OnBeginDrag(e));
-            PointerEventData over = Pointer(to);
+            GameObject to = target();
+            PointerEventData over = Pointer(to ?? from);
             IDragHandler drag = Handler<IDragHandler>(dragged, out owner);
             if (drag != null) Call(() => drag.OnDrag(over));
             IEndDragHandler end = Handler<IEndDragHandler>(dragged, out owner);
             if (end != null) Call(() => end.OnEndDrag(over));
+            return to != null;
         }
 
         /// <summary>Every active object of the loaded scene, parents before children.</summary>
