@@ -295,11 +295,9 @@ namespace UnityEngine
             if (click != null) Call(() => click.OnPointerClick(e));
         }
 
-        /// <summary>A drag from one object to another: press, begin, drag, then end with the raycast on the target.</summary>
-        public static void Drag(GameObject from, GameObject to) { Drag(from, () => to); }
-
-        /// <summary>The same, with the target found at the drop, after the drag began (a target may be shown only then);
-        /// false if there is none, and then the item is dropped back on its own slot.</summary>
+        /// <summary>A drag: press, begin, drag, then end with the raycast on the target, which is found at the drop,
+        /// after the drag began (a target may be shown only then); false if there is none, and then the item is
+        /// dropped back on its own slot.</summary>
         public static bool Drag(GameObject from, Func<GameObject> target)
         {
             MonoBehaviour owner;
