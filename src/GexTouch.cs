@@ -22,6 +22,7 @@ public class GexTouch : MonoBehaviour, IPointerClickHandler
 
 			// Who and what stands on the hex.
 			CharacterMotion.FoundCharAndPointInPoint(gex);
+			// Fire is offered as on arriving at a hex: someone there and the route within range.
 			Inventory._fireButton = Inventory._CurrentCharUnit.Count > 0 && CharacterMotion._DistansMove < Inventory._Range;
 
 			if (CharacterMotion.PointInform != null) Destroy(CharacterMotion.PointInform);
