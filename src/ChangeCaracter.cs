@@ -77,8 +77,8 @@ public class ChangeCaracter : MonoBehaviour
         // The saved sound applies only once a settings screen has saved it.
         if (PlayerPrefs.HasKey("Mute"))
         {
-        Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().mute = bool.Parse(PlayerPrefs.GetString("Mute"));
-        Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
+            Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().mute = bool.Parse(PlayerPrefs.GetString("Mute"));
+            Data.CharacterD[CharacterMotion._curCharacter].CharUnits.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
         }
         bool z = false;
         // The first point whose ControlInt equals the newcomer's TypeChInt becomes its spawn tile,
