@@ -50,8 +50,8 @@ public static class NewGameDefault
     static readonly string[] Suffixes = { "", "Одиночки", "Бандит", "Военный", "Долг", "Наемник", "Свобода", "Чистое небо", "Монолит", "", "Зомбированный", "Ученые" };
 
     /// <summary>
-    /// Unit names must be unique (they name the unit objects); the pair picked by a running counter
-    /// stays unique for up to 12 * 12 characters.
+    /// Unit names must be unique on a map (they name the unit objects); the pair picked by a running
+    /// counter repeats only after 12 * 12 characters, more than any map holds.
     /// </summary>
     static readonly string[] FirstNames = { "Ваня", "Витя", "Коля", "Федя", "Колян", "Андрюха", "Миха", "Саня", "Вова", "Серега", "Дима", "Антон" };
     static readonly string[] Nicks = { "Травмай", "Бочка", "Каравай", "Зубило", "Шкет", "Арбуз", "Танк", "Ветер", "Шаман", "Таран", "Тополь", "Молоток" };
