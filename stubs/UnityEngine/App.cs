@@ -64,7 +64,6 @@ namespace UnityEngine
         }
         public static void SetString(string key, string value) { Prefs[key] = JsonSerializer.SerializeToElement(value); Save(); }
         public static void SetFloat(string key, float value) { Prefs[key] = JsonSerializer.SerializeToElement(value); Save(); }
-        public static void DeleteAll() { Prefs.Clear(); Save(); }
         public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Prefs)); }
     }
 
@@ -93,7 +92,6 @@ namespace UnityEngine
             return o;
         }
         public static string ToJson(object obj) { return JsonSerializer.Serialize(obj, obj.GetType(), options); }
-        public static string ToJson(object obj, bool prettyPrint) { return ToJson(obj); }
         public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, options); }
     }
 }
@@ -109,13 +107,6 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.Advertisements
 {
-    public enum ShowResult { Failed, Skipped, Finished }
-
-    public class ShowOptions
-    {
-        public Action<ShowResult> resultCallback;
-    }
-
     /// <summary>The ad service is not rebuilt: unsupported and never ready, it shows nothing. Only a test's own call may make it ready.</summary>
     public static class Advertisement
     {
@@ -124,11 +115,6 @@ namespace UnityEngine.Advertisements
         public static void SetReadyForTest(bool value) { ready = value; }
         public static void Initialize(string gameId, bool testMode) { }
         public static bool IsReady() { return ready; }
-        public static bool IsReady(string placementId) { return ready; }
         public static void Show() { }
-        public static void Show(string placementId, ShowOptions options)
-        {
-            if (options != null && options.resultCallback != null) options.resultCallback(ready ? ShowResult.Finished : ShowResult.Failed);
-        }
     }
 }

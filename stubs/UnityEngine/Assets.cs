@@ -95,7 +95,6 @@ namespace UnityEngine
             if (index >= points.Length) Array.Resize(ref points, index + 1);
             points[index] = position;
         }
-        public Vector3 GetPosition(int index) { return points[index]; }
     }
 
     public class Camera : Behaviour
@@ -112,13 +111,11 @@ namespace UnityEngine
         /// <summary>Clamped to 0..1, as the engine does.</summary>
         public float volume { get { return _volume; } set { _volume = Mathf.Clamp(value, 0f, 1f); } }
         public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class GUIStyleState
     {
         public Color textColor = Color.black;
-        public Texture2D background;
     }
 
     public class GUIStyle

@@ -17,7 +17,6 @@ namespace UnityEngine
         internal readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         public Scene(string name) { this.name = name; }
-        public GameObject[] GetRootGameObjects() { return roots.ToArray(); }
     }
 
     /// <summary>The part of the engine that the host drives: scene builders, frames, input.</summary>
@@ -36,7 +35,6 @@ namespace UnityEngine
         public static readonly List<Exception> errors = new List<Exception>();
 
         public static void RegisterScene(string name, Action build) { builders[name] = build; }
-        public static bool HasScene(string name) { return builders.ContainsKey(name); }
 
         internal static void RequestScene(string name)
         {

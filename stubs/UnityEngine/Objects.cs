@@ -48,7 +48,6 @@ namespace UnityEngine
 
         /// <summary>Gone at the end of the frame.</summary>
         public static void Destroy(Object obj) { if ((object)obj != null) Engine.pendingDestroy.Add(obj); }
-        public static void DontDestroyOnLoad(Object target) { }
     }
 
     public class GameObject : Object
@@ -251,7 +250,5 @@ namespace UnityEngine
             Engine.Step(co);
             return co;
         }
-        public void StopAllCoroutines() { Engine.current.coroutines.RemoveAll(c => c.owner == this); }
-        public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -16,8 +16,8 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
         public bool raycastTarget = true;
-        public bool nativeSize { get; private set; }
-        public void SetNativeSize() { nativeSize = true; }
+        /// <summary>A blank placeholder has no size of its own to take.</summary>
+        public void SetNativeSize() { }
     }
 
     public class MaskableGraphic : Graphic { }
