@@ -36,9 +36,10 @@ public class GexTouch : MonoBehaviour, IPointerClickHandler
 			for (int p = 0; p < Inventory._CurrentPoint.Count; p++)
 				Row(Resources.Load("Sprites/IconGroup/Star") as Texture2D, Data.Points[Inventory._CurrentPoint[p]].namePoint);
 			// The character's row text is its unit name; PointAndChar reads it back to pick the
-			// character.
+			// character. Mutants have no TextureChar, so their suit icon (as in the right column)
+			// gives the row the texture every press reads.
 			for (int c = 0; c < Inventory._CurrentCharUnit.Count; c++)
-				Row(Data.CharacterD[Inventory._CurrentCharUnit[c]].TextureChar, Data.CharacterD[Inventory._CurrentCharUnit[c]].CharUnits.name);
+				Row(Data.CharacterD[Inventory._CurrentCharUnit[c]].TextureChar ?? Data.CharacterD[Inventory._CurrentCharUnit[c]].SuitChar.IconCharacter, Data.CharacterD[Inventory._CurrentCharUnit[c]].CharUnits.name);
 			PointAndChar.ButtonMoveToPoint();
 			PointAndChar.ButtonRecharge();
 			PointAndChar.CurrentTask();

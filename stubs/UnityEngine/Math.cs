@@ -112,6 +112,7 @@ namespace UnityEngine
             int s;
             return int.TryParse(Environment.GetEnvironmentVariable("GAME_SEED"), out s) ? s : 12345;
         }
+        public static void InitState(int seed) { rng = new System.Random(seed); }
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
         public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
     }

@@ -7,12 +7,17 @@ using Xunit;
 /// <summary>Each test starts the host on a fresh data folder, as a player starts the game.</summary>
 public abstract class GameTest : IDisposable
 {
+    static readonly int Seed = int.TryParse(Environment.GetEnvironmentVariable("GAME_SEED"), out int s) ? s : 12345;
     protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 
     protected GameTest()
     {
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
         Engine.errors.Clear();
+        // The same random numbers for every test, whatever ran before it.
+        UnityEngine.Random.InitState(Seed);
+        // Screens a previous test left open are closed, as the game's own OffAllIcon does.
+        Inventory.OffAllIcon();
         Program.Start();
     }
 

@@ -106,6 +106,10 @@ public class TurnTests : GameTest
         Place(7, 203);
         Do("tap -7x-4y", "tap " + Data.CharacterD[7].CharUnits.name);
         Assert.True(Row("Дружественный персонаж, атаковать нельзя"));
+        int mutant = Data.CharacterD.FindIndex(c => c.TypeChInt == 9);
+        Place(mutant, 204);
+        Do("tap -6x-4y", "tap " + Data.CharacterD[mutant].CharUnits.name);
+        Assert.True(Row("Атаковать"));
     }
 
     [Fact]
