@@ -33,6 +33,8 @@ public class TurnTests : GameTest
         OnKordon();
         Do("click [Touls]", "click Выйти в меню", "wait 1", "click Загрузить", "click Autosave", "wait 1", "click 1", "click 1");
         ConstructorChar hero = Data.CharacterD[0];
+        // No faction is hostile to the hero, so no random shot ends the turns early.
+        for (int f = 1; f < 12; f++) DataManager.Status[f, 0] = DataManager.Status[0, f] = 5;
         Place(0, 260); // the radioactive swamp
         hero.Bleeding = 2;
         int satiety = hero.Satiety, corpse = Data.CharacterD.Count - 1;
