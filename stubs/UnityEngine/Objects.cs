@@ -2,7 +2,6 @@
 // components and behaviours, with the engine's null rule for destroyed objects.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -38,13 +37,6 @@ namespace UnityEngine
             return (Object)original.MemberwiseClone();
         }
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            GameObject g = o as GameObject ?? (o is Component ? ((Component)o).gameObject : null);
-            if (g != null) { g.transform.position = position; g.transform.rotation = rotation; }
-            return o;
-        }
 
         /// <summary>Gone at the end of the frame.</summary>
         public static void Destroy(Object obj) { if ((object)obj != null) Engine.pendingDestroy.Add(obj); }
@@ -90,7 +82,6 @@ namespace UnityEngine
             if (c is MonoBehaviour) Engine.Register((MonoBehaviour)c);
             return c;
         }
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         internal Component[] GetComponents() { return components.ToArray(); }
         public T GetComponent<T>() where T : class
@@ -153,7 +144,7 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
     }
 
-    public class Transform : Component, System.Collections.IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -199,7 +190,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public System.Collections.IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }
 
     public class RectTransform : Transform
