@@ -39,7 +39,7 @@ public static class Program
         Engine.Run(Settle);
     }
 
-    /// <summary>Buttons first, numbered as the click command counts them.</summary>
+    /// <summary>The buttons of the last frame, in the order the click command counts them.</summary>
     public static List<GUIControl> Buttons() { return GUI.controls.Where(c => c.kind == "button").ToList(); }
 
     /// <summary>The active objects that take a tap: item slots and pop-up rows.</summary>
