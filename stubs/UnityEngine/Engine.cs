@@ -78,13 +78,13 @@ namespace UnityEngine
             Send(mb, "Awake");
         }
 
-        static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         /// <summary>Calls a message method (private ones too) by name, as the engine does; exceptions are logged.</summary>
         static void Send(MonoBehaviour mb, string message)
         {
             MethodInfo m;
-            string key = mb.GetType().FullName + ":" + message;
+            (Type, string) key = (mb.GetType(), message);
             if (!messages.TryGetValue(key, out m))
                 messages[key] = m = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (m == null) return;
@@ -190,17 +190,17 @@ namespace UnityEngine
 
         internal static GameObject Clone(GameObject original)
         {
-            if (original.destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             Scene prev = building;
             building = current;
             GameObject copy;
             try { copy = CloneTree(original, null, map); }
             finally { building = prev; }
-            copy.name = original.name + "(Clone)";
-            copy.transform.position = original.transform.position;
             foreach (KeyValuePair<Object, Object> kv in map)
                 if (kv.Key is Component) CopyFields((Component)kv.Key, (Component)kv.Value, map);
+            // After the copied fields: the clone is a root placed where the original stands.
+            copy.name = original.name + "(Clone)";
+            copy.transform.position = original.transform.position;
             AwakeTree(copy);
             return copy;
         }
@@ -222,13 +222,12 @@ namespace UnityEngine
         static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             bool engine = from.GetType().Assembly == typeof(Engine).Assembly;
-            for (Type t = from.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+            for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
             {
-                if (t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) continue;
+                if (t == typeof(Behaviour) || t == typeof(MonoBehaviour)) continue;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (!engine && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
-                    if (f.FieldType == typeof(Transform) && t == typeof(Transform)) continue;
                     if (f.Name.Contains("children") || f.Name == "parentT") continue;
                     object v = f.GetValue(from);
                     Object o = v as Object;

@@ -23,18 +23,11 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        /// <summary>A deep copy of a GameObject (or of a component's object), placed in the running scene.</summary>
+        /// <summary>A deep copy of a GameObject, placed in the running scene (the scripts instantiate prefabs only).</summary>
         public static Object Instantiate(Object original)
         {
-            if (original is GameObject) return Engine.Clone((GameObject)original);
-            if (original is Component)
-            {
-                Component c = (Component)original;
-                GameObject copy = Engine.Clone(c.gameObject);
-                return copy.GetComponents()[Array.IndexOf(c.gameObject.GetComponents(), c)];
-            }
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
-            return (Object)original.MemberwiseClone();
+            return Engine.Clone((GameObject)original);
         }
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
@@ -49,7 +42,6 @@ namespace UnityEngine
         internal Scene scene;
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -58,7 +50,7 @@ namespace UnityEngine
             transform = rect ? new RectTransform() : new Transform();
             transform.gameObject = this;
             components.Add(transform);
-            if (transform.parent == null) scene.roots.Add(this);
+            scene.roots.Add(this);
             foreach (Type t in types) if (t != typeof(RectTransform) && t != typeof(Transform)) AddComponent(t);
         }
 
