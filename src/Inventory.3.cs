@@ -947,48 +947,76 @@ public partial class Inventory : MonoBehaviour
                     }
 
                     // Loading from the game-over screen is offered only on the main character's
-                    // turn, and it skips the saved-slot check made by the load screen.
+                    // turn; as on the load screen, only a saved slot loads.
                     if (CharacterMotion._curCharacter == 0)
                     {
+                        if (_hasKey)
+                            GUI.Label(new Rect(0, _posY2, _posY, _posY4), SaveLoad.SaveName + " - еще не сохранялся",
+                                _guiIconGroup);
                         if (GUI.Button(
                             new Rect(Screen.width - _posY2 - _posY8, _posY8, _posY2, _posY8),
                             "Load ", _guiEquipment))
                         {
                             SaveLoad.SaveName = "Save";
-                            _gameOver = false;
-                            SaveLoad.Load();
+                            if (PlayerPrefs.HasKey(SaveLoad.SaveName + "CurrentScene"))
+                            {
+                                _hasKey = false;
+                                _gameOver = false;
+                                SaveLoad.Load();
+                            }
+                            else _hasKey = true;
                         }
                         if (GUI.Button(
                             new Rect(Screen.width - _posY2 - _posY8, _posY4 + _posY32, _posY2, _posY8),
                             "Load 1", _guiEquipment))
                         {
                             SaveLoad.SaveName = "Save1";
-                            _gameOver = false;
-                            SaveLoad.Load();
+                            if (PlayerPrefs.HasKey(SaveLoad.SaveName + "CurrentScene"))
+                            {
+                                _hasKey = false;
+                                _gameOver = false;
+                                SaveLoad.Load();
+                            }
+                            else _hasKey = true;
                         }
                         if (GUI.Button(
                             new Rect(Screen.width - _posY2 - _posY8, _posY4 + _posY8 + _posY16, _posY2, _posY8),
                             "Load 2", _guiEquipment))
                         {
                             SaveLoad.SaveName = "Save2";
-                            _gameOver = false;
-                            SaveLoad.Load();
+                            if (PlayerPrefs.HasKey(SaveLoad.SaveName + "CurrentScene"))
+                            {
+                                _hasKey = false;
+                                _gameOver = false;
+                                SaveLoad.Load();
+                            }
+                            else _hasKey = true;
                         }
                         if (GUI.Button(
                             new Rect(Screen.width - _posY2 - _posY8, _posY2 + _posY16 + _posY32, _posY2, _posY8),
                             "Load 3", _guiEquipment))
                         {
                             SaveLoad.SaveName = "Save3";
-                            _gameOver = false;
-                            SaveLoad.Load();
+                            if (PlayerPrefs.HasKey(SaveLoad.SaveName + "CurrentScene"))
+                            {
+                                _hasKey = false;
+                                _gameOver = false;
+                                SaveLoad.Load();
+                            }
+                            else _hasKey = true;
                         }
                         if (GUI.Button(
                             new Rect(Screen.width - _posY2 - _posY8, _posY2 + _posY4, _posY2, _posY8),
                             "Autosave", _guiEquipment))
                         {
                             SaveLoad.SaveName = "AutoSave";
-                            _gameOver = false;
-                            SaveLoad.Load();
+                            if (PlayerPrefs.HasKey(SaveLoad.SaveName + "CurrentScene"))
+                            {
+                                _hasKey = false;
+                                _gameOver = false;
+                                SaveLoad.Load();
+                            }
+                            else _hasKey = true;
                         }
                     }
                 }

@@ -271,10 +271,8 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 				CharacterMotion.NameChild.transform.localPosition = new Vector2(Screen.height / 5, 0);
 				CharacterMotion.NameChild.transform.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, Screen.height / 5);
 				CharacterMotion.NameChild.transform.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, Screen.height / 12);
+				CharacterMotion.PanelInfChild.GetComponentInChildren<GridLayoutGroup>().cellSize = new Vector2(Inventory._posY9, Inventory._posY9);
 			}
-			// This runs after both branches and uses whichever PanelInfChild was created last. It
-			// needs at least one of them to have run in this press or an earlier one.
-			CharacterMotion.PanelInfChild.GetComponentInChildren<GridLayoutGroup>().cellSize = new Vector2(Inventory._posY9, Inventory._posY9);
 			return;
 		}
 		else if(transform.GetComponentInChildren<Text>().text == "Завершить ход" || transform.GetComponentInChildren<RawImage>().texture.name == "CompleteMoveWhite")

@@ -5,7 +5,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 6-13 of ../shared/JOBS.md: turns on a map, from the host's start.</summary>
+/// <summary>Turns on a map, from the host's start: move, end the turn, select and inspect, attack, reload,
+/// grenades, bandage and anti-radiation, death and game over.</summary>
 public class TurnTests : GameTest
 {
     /// <summary>A pop-up row with this text is on the screen.</summary>
@@ -43,6 +44,7 @@ public class TurnTests : GameTest
         Data.CharacterD[corpse].Life = false;
         Data.CharacterD[corpse].AgeOfDeath = 5;
         Dictionary<string, string> hexes = Data.CharacterD.ToDictionary(c => c.NameU, c => c.CurGexChar.NameGex);
+        // No sound was ever saved (fresh data folder); the corpse's replacement still takes its place.
         Do("click [CompleteMove]", "wait 120");
         Assert.Equal(0, CharacterMotion._curCharacter);
         Assert.Equal(satiety - 1, hero.Satiety);
@@ -99,6 +101,8 @@ public class TurnTests : GameTest
         Assert.True(hero.WeaponChar.State < 100);
         Assert.False(bandit.Life);
         Assert.Equal(0, DataManager.Status[0, 2]);
+        Assert.True(CharacterMotion._PointsMove > 0);
+        NoErrors();
         int cash = hero.Cash;
         Do("tap -7x-4y", "tap " + bandit.CharUnits.name, "tap Обыскать", "drag CABackpack0 EquipmentBackpack1");
         Assert.Equal("Обрез", hero.CharBackpack[1].NameSubject);
@@ -112,6 +116,7 @@ public class TurnTests : GameTest
         Place(mutant, 204);
         Do("tap -6x-4y", "tap " + Data.CharacterD[mutant].CharUnits.name);
         Assert.True(Row("Атаковать"));
+        NoErrors();
     }
 
     [Fact]
@@ -163,7 +168,7 @@ public class TurnTests : GameTest
     }
 
     [Fact]
-    public void DeathShowsGameOverWithTheAdMessageAndLoadsTheAutosave()
+    public void DeathShowsGameOverWithTheAdMessageRefusesAnUnsavedSlotAndLoadsTheAutosave()
     {
         OnKordon();
         Data.CharacterD[0].CurHealth = 1;
@@ -174,6 +179,9 @@ public class TurnTests : GameTest
         Assert.True(Shows("Выйти в меню"));
         Do("click Смотреть ролик");
         Assert.True(Shows("Не поддерживается устройством..."));
+        Do("click Load 1");
+        Assert.True(Shows("Save1 - еще не сохранялся"));
+        Assert.True(Shows("Ваш персонаж серьезно ранен!"));
         Do("click Autosave", "wait 1");
         Assert.Equal("Kordon", Application.loadedLevelName);
         Assert.True(Data.CharacterD[0].Life);
