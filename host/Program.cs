@@ -48,12 +48,14 @@ public static class Program
         return Engine.ActiveObjects().Where(g => g.GetComponent<IPointerDownHandler>() != null && g.transform.parent != null).ToList();
     }
 
+    /// <summary>A row's text, else its icon; an item slot shows its icon and its stack count together.</summary>
     static string Shown(GameObject g)
     {
         Text t = g.GetComponentInChildren<Text>();
-        if (t != null && t.text != "") return t.text;
         RawImage r = g.GetComponentInChildren<RawImage>();
-        return r != null && (object)r.texture != null ? "[" + r.texture.name + "]" : "";
+        string icon = r != null && (object)r.texture != null ? "[" + r.texture.name + "]" : "";
+        if (t == null || t.text == "") return icon;
+        return g.GetComponent<ChoiceSubject>() != null && icon != "" ? icon + " " + t.text : t.text;
     }
 
     /// <summary>The screen: the IMGUI controls of the last frame, then the active UI rows and slots.</summary>
@@ -103,6 +105,14 @@ public static class Program
                 {
                     GameObject g = Named(arg);
                     if (g == null) return "no such object: " + arg;
+                    // The full-screen curtain of the inventory and point screens is hit before the map under it.
+                    GameObject curtain = GameObject.Find("CurtainInventory");
+                    if (!(g.transform is RectTransform) && curtain != null)
+                    {
+                        Engine.Tap(curtain);
+                        Engine.Run(Settle);
+                        return "the screen covers the map: the tap landed on CurtainInventory";
+                    }
                     Engine.Tap(g);
                     break;
                 }

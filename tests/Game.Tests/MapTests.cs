@@ -15,4 +15,16 @@ public class MapTests : GameTest
         Assert.True(Shows("Недостаточно очков хода"));
         NoErrors();
     }
+
+    [Fact]
+    public void AHexTapUnderTheInventoryScreenLandsOnItsCurtain()
+    {
+        OnKordon();
+        Do("click [InvBut]");
+        Assert.Equal("the screen covers the map: the tap landed on CurtainInventory", Program.Command("tap -6x-4y"));
+        Assert.True(CharacterMotion.PointInform == null || !CharacterMotion.PointInform.activeInHierarchy);
+        Do("click [Quit1]", "tap -6x-4y");
+        Assert.True(CharacterMotion.PointInform.activeInHierarchy);
+        NoErrors();
+    }
 }
