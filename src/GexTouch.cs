@@ -14,7 +14,9 @@ public class GexTouch : MonoBehaviour, IPointerClickHandler
 		// Same guard as Backgrownd: no move running and the acting character is the player's.
 		if (Inventory._GGActive == false && Data.CharacterD[CharacterMotion._curCharacter].ControlGamer == true)
 		{
-			ConstructorGex gex = Gexa.GexLib.Find(g => g.NameGex == gameObject.name);
+			ConstructorGex gex = null;
+			for (int i = 0; i < Gexa.GexLib.Count; i++)
+				if (Gexa.GexLib[i].NameGex == gameObject.name) gex = Gexa.GexLib[i];
 			CharacterMotion._TurGex = gex;
 			CharacterMotion._TurgetGexName = gex.NameGex;
 			CharacterMotion._Turget.transform.position = gex.GexGO.transform.position;
@@ -39,7 +41,11 @@ public class GexTouch : MonoBehaviour, IPointerClickHandler
 			// character. Mutants have no TextureChar, so their suit icon (as in the right column)
 			// gives the row the texture every press reads.
 			for (int c = 0; c < Inventory._CurrentCharUnit.Count; c++)
-				Row(Data.CharacterD[Inventory._CurrentCharUnit[c]].TextureChar ?? Data.CharacterD[Inventory._CurrentCharUnit[c]].SuitChar.IconCharacter, Data.CharacterD[Inventory._CurrentCharUnit[c]].CharUnits.name);
+			{
+				Texture texture = Data.CharacterD[Inventory._CurrentCharUnit[c]].TextureChar;
+				if (texture == null) texture = Data.CharacterD[Inventory._CurrentCharUnit[c]].SuitChar.IconCharacter;
+				Row(texture, Data.CharacterD[Inventory._CurrentCharUnit[c]].CharUnits.name);
+			}
 			PointAndChar.ButtonMoveToPoint();
 			PointAndChar.ButtonRecharge();
 			PointAndChar.CurrentTask();

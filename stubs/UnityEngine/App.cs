@@ -50,17 +50,15 @@ namespace UnityEngine
             }
         }
         public static bool HasKey(string key) { return Prefs.ContainsKey(key); }
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue)
+        public static string GetString(string key)
         {
             JsonElement v;
-            return Prefs.TryGetValue(key, out v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
+            return Prefs.TryGetValue(key, out v) && v.ValueKind == JsonValueKind.String ? v.GetString() : "";
         }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
+        public static float GetFloat(string key)
         {
             JsonElement v;
-            return Prefs.TryGetValue(key, out v) && v.ValueKind == JsonValueKind.Number ? v.GetSingle() : defaultValue;
+            return Prefs.TryGetValue(key, out v) && v.ValueKind == JsonValueKind.Number ? v.GetSingle() : 0f;
         }
         public static void SetString(string key, string value) { Prefs[key] = JsonSerializer.SerializeToElement(value); Save(); }
         public static void SetFloat(string key, float value) { Prefs[key] = JsonSerializer.SerializeToElement(value); Save(); }
@@ -110,8 +108,9 @@ namespace UnityEngine.Advertisements
     /// <summary>The ad service is not rebuilt: unsupported and never ready, it shows nothing. Only a test's own call may make it ready.</summary>
     public static class Advertisement
     {
-        public static bool isSupported;
         static bool ready;
+        /// <summary>No ad service on this machine: unsupported and never ready, unless a test's own call says so.</summary>
+        public static bool isSupported { get { return ready; } }
         public static void SetReadyForTest(bool value) { ready = value; }
         public static void Initialize(string gameId, bool testMode) { }
         public static bool IsReady() { return ready; }

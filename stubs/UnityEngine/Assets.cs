@@ -77,7 +77,6 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public int sortingOrder;
     }
 
@@ -107,10 +106,10 @@ namespace UnityEngine
         float _volume = 1f;
         public AudioClip clip;
         public bool mute;
-        public bool isPlaying { get; private set; }
         /// <summary>Clamped to 0..1, as the engine does.</summary>
-        public float volume { get { return _volume; } set { _volume = Mathf.Clamp(value, 0f, 1f); } }
-        public void Play() { isPlaying = clip != null; }
+        public float volume { get { return _volume; } set { _volume = Math.Clamp(value, 0f, 1f); } }
+        /// <summary>No sound device: nothing is heard.</summary>
+        public void Play() { }
     }
 
     public class GUIStyleState
@@ -157,9 +156,7 @@ namespace UnityEngine
         }
         static string Name(Texture t) { return (object)t == null ? "" : "[" + t.name + "]"; }
 
-        public static void Label(Rect position, string text) { Record("label", position, text); }
         public static void Label(Rect position, string text, GUIStyle style) { Record("label", position, text); }
-        public static void Label(Rect position, Texture image) { Record("label", position, Name(image)); }
         public static void Label(Rect position, Texture image, GUIStyle style) { Record("label", position, Name(image)); }
 
         static bool Clicked(GUIControl c)
@@ -168,9 +165,7 @@ namespace UnityEngine
             pressed = null;
             return true;
         }
-        public static bool Button(Rect position, string text) { return Clicked(Record("button", position, text)); }
         public static bool Button(Rect position, string text, GUIStyle style) { return Clicked(Record("button", position, text)); }
-        public static bool Button(Rect position, Texture image) { return Clicked(Record("button", position, Name(image))); }
         public static bool Button(Rect position, Texture image, GUIStyle style) { return Clicked(Record("button", position, Name(image))); }
     }
 }

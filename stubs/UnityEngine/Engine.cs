@@ -29,6 +29,8 @@ namespace UnityEngine
         static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
         static string pendingScene;
         public static int frameCount;
+        /// <summary>Game time in seconds, for WaitForSeconds.</summary>
+        static float clock;
         /// <summary>Set by Application.Quit.</summary>
         public static bool quitRequested;
         /// <summary>Every exception a message method threw, logged as the engine does.</summary>
@@ -102,7 +104,7 @@ namespace UnityEngine
             Debug.LogError(e);
         }
 
-        static bool Live(MonoBehaviour mb) { return !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy; }
+        static bool Live(MonoBehaviour mb) { return !mb.destroyed && mb.gameObject.activeInHierarchy; }
 
         /// <summary>One frame: Start for new behaviours, Update, coroutines, OnGUI, then destroys and a scene switch.</summary>
         public static void Frame()
@@ -113,16 +115,15 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in s.behaviours.ToArray())
                 if (Live(mb) && mb.started) Send(mb, "Update");
             foreach (Coroutine co in s.coroutines.ToArray())
-                if (!co.done && co.resumeFrame <= frameCount && co.resumeAt <= Time.time && (co.waitFor == null || co.waitFor.done)) Step(co);
+                if (!co.done && co.resumeFrame <= frameCount && co.resumeAt <= clock && (co.waitFor == null || co.waitFor.done)) Step(co);
             s.coroutines.RemoveAll(c => c.done);
             GUI.BeginFrame();
             foreach (MonoBehaviour mb in s.behaviours.ToArray())
                 if (Live(mb) && mb.started) Send(mb, "OnGUI");
             GUI.EndFrame();
-            Input.touches.Clear();
             EndOfFrame();
             frameCount++;
-            Time.time += Time.deltaTime;
+            clock += Time.deltaTime;
             if (pendingScene != null) LoadScene(pendingScene);
         }
 
@@ -146,7 +147,7 @@ namespace UnityEngine
                 co.waitFor = null;
                 co.resumeAt = 0;
                 co.resumeFrame = frameCount + 1;
-                if (y is WaitForSeconds) { co.resumeAt = Time.time + ((WaitForSeconds)y).seconds; return; }
+                if (y is WaitForSeconds) { co.resumeAt = clock + ((WaitForSeconds)y).seconds; return; }
                 if (y is IEnumerator) { co.stack.Push((IEnumerator)y); continue; }
                 if (y is Coroutine) { co.waitFor = (Coroutine)y; return; }
                 return;
@@ -218,7 +219,7 @@ namespace UnityEngine
             return g;
         }
 
-        /// <summary>The engine's own components copy all their state; a script copies its serialized fields (public or [SerializeField]).</summary>
+        /// <summary>The engine's own components copy all their state; a script copies its public fields.</summary>
         static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             bool engine = from.GetType().Assembly == typeof(Engine).Assembly;
@@ -227,7 +228,7 @@ namespace UnityEngine
                 if (t == typeof(Behaviour) || t == typeof(MonoBehaviour)) continue;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!engine && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) continue;
+                    if (!engine && !f.IsPublic) continue;
                     if (f.Name.Contains("children") || f.Name == "parentT") continue;
                     object v = f.GetValue(from);
                     Object o = v as Object;
@@ -236,7 +237,6 @@ namespace UnityEngine
                     f.SetValue(to, v);
                 }
             }
-            if (from is Behaviour) ((Behaviour)to).enabled = ((Behaviour)from).enabled;
         }
 
         /// <summary>A public GUIStyle field of a new behaviour gets a new style, as the engine's serializer does.</summary>
@@ -270,7 +270,7 @@ namespace UnityEngine
 
         static PointerEventData Pointer(GameObject over)
         {
-            PointerEventData e = new PointerEventData(null);
+            PointerEventData e = new PointerEventData();
             e.position = over.transform.position;
             e.pointerCurrentRaycast = new RaycastResult { gameObject = over, worldPosition = over.transform.position };
             return e;

@@ -38,7 +38,7 @@ namespace UnityEngine
         {
             float d = (float)Math.Sqrt((double)from.magnitude * from.magnitude * to.magnitude * to.magnitude);
             if (d < 1e-15f) return 0f;
-            float dot = Mathf.Clamp((from.x * to.x + from.y * to.y + from.z * to.z) / d, -1f, 1f);
+            float dot = Math.Clamp((from.x * to.x + from.y * to.y + from.z * to.z) / d, -1f, 1f);
             return (float)(Math.Acos(dot) * 180.0 / Math.PI);
         }
         public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
@@ -100,10 +100,9 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
-        public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
     }
 
-    /// <summary>The engine's Random: int Range excludes max, float Range includes it; seeded so a run repeats.</summary>
+    /// <summary>The engine's Random: Range excludes max; seeded so a run repeats.</summary>
     public static class Random
     {
         static System.Random rng = new System.Random(SeedFromEnvironment());
@@ -114,7 +113,6 @@ namespace UnityEngine
         }
         public static void InitState(int seed) { rng = new System.Random(seed); }
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
     }
 
     public static class Debug
@@ -127,7 +125,6 @@ namespace UnityEngine
     {
         /// <summary>A fixed step, so a run is repeatable.</summary>
         public static float deltaTime { get { return 0.02f; } }
-        public static float time { get; internal set; }
     }
 
     public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
@@ -148,17 +145,13 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
-    /// <summary>Touches the host queued for the coming frame.</summary>
+    /// <summary>A machine without a touch screen: no touches.</summary>
     public static class Input
     {
-        internal static System.Collections.Generic.List<Touch> touches = new System.Collections.Generic.List<Touch>();
-        public static int touchCount { get { return touches.Count; } }
-        public static Touch GetTouch(int index) { return touches[index]; }
-        public static void QueueTouch(Touch t) { touches.Add(t); }
+        public static int touchCount { get { return 0; } }
+        public static Touch GetTouch(int index) { throw new ArgumentOutOfRangeException("index"); }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
 }

@@ -131,7 +131,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public new string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
         public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
     }
@@ -194,10 +193,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { }
 
     /// <summary>A coroutine started by StartCoroutine.</summary>
     public class Coroutine
@@ -207,7 +203,7 @@ namespace UnityEngine
         internal int resumeFrame;
         internal Coroutine waitFor;
         internal MonoBehaviour owner;
-        public bool done { get { return stack.Count == 0; } }
+        internal bool done { get { return stack.Count == 0; } }
     }
 
     public class YieldInstruction { }

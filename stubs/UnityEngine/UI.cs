@@ -20,23 +20,17 @@ namespace UnityEngine.UI
         public void SetNativeSize() { }
     }
 
-    public class MaskableGraphic : Graphic { }
-
-    public class RawImage : MaskableGraphic
+    public class RawImage : Graphic
     {
         public Texture texture;
     }
 
-    public class Image : MaskableGraphic
-    {
-        public Sprite sprite;
-    }
+    public class Image : Graphic { }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
         public int fontSize = 14;
-        public Font font;
     }
 
     public class GridLayoutGroup : Behaviour
@@ -48,30 +42,21 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData
-    {
-        public BaseEventData(EventSystem eventSystem) { }
-    }
-
     public struct RaycastResult
     {
         public GameObject gameObject;
         public Vector3 worldPosition;
     }
 
-    public class PointerEventData : BaseEventData
+    public class PointerEventData
     {
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
         public Vector2 position;
         public RaycastResult pointerCurrentRaycast;
     }
 
-    public class EventSystem : Behaviour { }
-
-    public interface IEventSystemHandler { }
-    public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
-    public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
-    public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
-    public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
+    public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+    public interface IPointerClickHandler { void OnPointerClick(PointerEventData eventData); }
+    public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
+    public interface IDragHandler { void OnDrag(PointerEventData eventData); }
+    public interface IEndDragHandler { void OnEndDrag(PointerEventData eventData); }
 }

@@ -1,7 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 14-20: inventory and trade, by drags between the slot objects.</summary>
+/// <summary>Inventory and trade, by drags between the slot objects: equip, use, discard, trade with characters
+/// and dealers, repair, stash and anomaly.</summary>
 public class InventoryTests : GameTest
 {
     static ConstructorChar Hero { get { return Data.CharacterD[0]; } }

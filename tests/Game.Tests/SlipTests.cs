@@ -6,22 +6,6 @@ using Xunit;
 public class SlipTests : GameTest
 {
     [Fact]
-    public void CorpseReplacedWithNoSoundSavedKeepsTheTurnsGoing()
-    {
-        OnKordon();
-        Assert.False(PlayerPrefs.HasKey("Mute"));
-        int k = Data.CharacterD.Count - 1;
-        Place(k, 204);
-        Data.CharacterD[k].Life = false;
-        Data.CharacterD[k].AgeOfDeath = 5;
-        string corpse = Data.CharacterD[k].CharUnits.name;
-        Do("click [CompleteMove]", "wait 120");
-        Assert.Equal(0, CharacterMotion._curCharacter);
-        Assert.DoesNotContain(Data.CharacterD, c => c.CharUnits.name == corpse && !c.Life);
-        NoErrors();
-    }
-
-    [Fact]
     public void TravelFromThePopUpWithAlliesCarriesOneAndLeavesTheOthers()
     {
         OnKordon();

@@ -94,4 +94,32 @@ public class TravelTests : GameTest
         Do("click [Quit1]", "click [Quit1]");
         NoErrors();
     }
+
+    [Fact]
+    public void AReadyAdRevivesTheHeroAtGameOverAndGivesTheRewardItemAtAPoint()
+    {
+        OnKordon();
+        ConstructorChar hero = Data.CharacterD[0];
+        hero.CurHealth = 1;
+        hero.Bleeding = 3;
+        Do("click [CompleteMove]", "wait 120");
+        Assert.False(hero.Life);
+        UnityEngine.Advertisements.Advertisement.SetReadyForTest(true);
+        try
+        {
+            Do("click Смотреть ролик");
+            Assert.True(hero.Life);
+            Assert.Equal(23, hero.CurHealth);
+            Assert.False(Inventory._gameOver);
+            Place(0, 81);
+            Do("tap -9x-10y", "tap Деревня новичков", "click [Star]", "click [Present]", "click Смотреть ролик");
+            Assert.True(Equipment.RewardGO.activeSelf);
+            string reward = Inventory._RewardSubject.NameSubject;
+            Assert.NotEqual("None", reward);
+            Do("drag Reward EquipmentBackpack1");
+            Assert.Equal(reward, hero.CharBackpack[1].NameSubject);
+        }
+        finally { UnityEngine.Advertisements.Advertisement.SetReadyForTest(false); }
+        NoErrors();
+    }
 }

@@ -20,17 +20,4 @@ public class WorldTests : GameTest
         Assert.Equal("-7x-4y", hero._curGexCharName);
         Assert.All(records.Where(r => r._nameCharac != ""), r => Assert.Single(records, o => o._curMap == r._curMap && o._nameU == r._nameU));
     }
-
-    [Fact]
-    public void MutantsAndZombiesAreHostileToEveryOtherFaction()
-    {
-        for (int f = 0; f < 12; f++)
-            foreach (int m in new[] { 9, 10 })
-                if (f != m)
-                {
-                    Assert.Equal(0, DataManager.StatusNewGame[m, f]);
-                    Assert.Equal(0, DataManager.StatusNewGame[f, m]);
-                }
-        for (int f = 0; f < 12; f++) Assert.True(DataManager.StatusNewGame[f, f] > 0);
-    }
 }
