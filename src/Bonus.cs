@@ -533,7 +533,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Aptechka();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Sausage();
 			}
-			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//SIG550
+			else if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//SIG550
 			{
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
@@ -570,6 +570,7 @@ public class Bonus : MonoBehaviour
 		{
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==1)//ТОЗ+
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				// The damage bonus adds to the current weapon's Damage, so a weapon at 3.0 ends at
 				// 3.5. For Skill 3 it ends at 4.5.
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=0.5f;
@@ -583,6 +584,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==2)//МР35+
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=0.5f;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State=100;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
@@ -590,6 +592,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==3)//Бекас+
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=1.5f;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State=100;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
@@ -597,6 +600,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==4)//Сталкеры
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=0.5f;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State=100;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=10;
@@ -604,6 +608,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//Arma+
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=0.5f;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State=100;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
@@ -611,6 +616,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==6)//Артефакты+
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.Damage+=0.5f;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State=100;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
@@ -623,6 +629,7 @@ public class Bonus : MonoBehaviour
 		{
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==1)//Сборка бывалого
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				// Data.Artefacts must not be empty. The same holds for every pack below that draws
 				// from it.
 				Data.CharacterD[CharacterMotion._curCharacter].ArtChar=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
@@ -636,6 +643,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==2)//Сборка Ветерана
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
@@ -646,6 +654,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==3)//Сборка ЧН
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
@@ -659,6 +668,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==4)//Сборка Сталкеров
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				// This pack adds no cash, unlike the other packs in group 10.
@@ -669,6 +679,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//Сборка Долга
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
@@ -679,6 +690,7 @@ public class Bonus : MonoBehaviour
 			}
 			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==6)//Сборка Свободы
 			{
+				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
@@ -735,7 +747,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Aptechka();
 			}
-			if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//SIG550
+			else if(Data.CharacterD[CharacterMotion._curCharacter].Skill==5)//SIG550
 			{
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
