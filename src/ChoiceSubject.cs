@@ -92,26 +92,25 @@ public class ChoiceSubject : MonoBehaviour, IPointerDownHandler
 					Equipment.reternSubj = k;
 					if (Data.Points[Inventory._CurrentPoint[0]].DealerInt != 11)
 					{
-						// Divides before multiplying by State, so small costs lose value. Cost
-						// 1000 at State 50 gives 666, then 6, then 300.
-						Inventory._TradeCost = Inventory._currentSubject.CostSubject / 3 * 2;
-						Inventory._TradeCost /= 100;
+						// Two thirds of cost, scaled by State. Cost 1000 at State 50 gives 666,
+						// then 33300, then 333.
+						Inventory._TradeCost = Inventory._currentSubject.CostSubject * 2 / 3;
 						Inventory._TradeCost *= (int)Inventory._currentSubject.State;
+						Inventory._TradeCost /= 100;
 					}
 					if (Data.Points[Inventory._CurrentPoint[0]].DealerInt == 11)
 					{
 						if (Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.Artefact || Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.MutantsSubject)
 						{
-							// Cost 700 gives 800, then 8, and 400 at State 50. Any cost under 100
-							// ends at 0 after the divide by 100.
+							// Cost 700 gives 800, and 400 at State 50.
 							Inventory._TradeCost = Inventory._currentSubject.CostSubject * 8 / 7;
 						}
 						if (Inventory._currentSubject.TypeSubj != ConstructorSubject.TypeSubject.Artefact && Inventory._currentSubject.TypeSubj != ConstructorSubject.TypeSubject.MutantsSubject)
 						{
 							Inventory._TradeCost = Inventory._currentSubject.CostSubject / 4;
 						}
-						Inventory._TradeCost /= 100;
 						Inventory._TradeCost *= (int)Inventory._currentSubject.State;
+						Inventory._TradeCost /= 100;
 					}
 					break;
 				}
