@@ -204,7 +204,7 @@ public class FleshSkin : ConstructorSuit
 	public FleshSkin()
 	{
 		NameSubject = "Шкура плоти";
-		TextureSubject = Resources.Load("Sprites/IconChar/FleshgSkin") as Texture2D;
+		TextureSubject = Resources.Load("Sprites/IconChar/FleshSkin") as Texture2D;
 		IconCharacter = Resources.Load("Sprites/IconChar/FleshSkin") as Texture2D;
 		IconCharacterDead = Resources.Load("Sprites/IconChar/Mutant128Dead") as Texture2D;
 		CostSubject = 1000;
