@@ -764,7 +764,9 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                 // suit, without a sweater exception.
                 if (Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.Weapon)
                 {
-                    for (int i = 0; i < 10; i++)
+                    // An empty weapon slot has nothing to store, so the new weapon goes straight in.
+                    if (Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.NameSubject == "None") _no = true;
+                    for (int i = 0; i < 10 && !_no; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.NameSubject &&
                             Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].State == Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.State)
@@ -784,7 +786,7 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                     // если не найден, ищем свободный слот и закидываем туда
                     if (Inventory._currentSubject.NameSubject != "None")
                     {
-                        for (int i = 0; i < 10; i++)
+                        for (int i = 0; i < 10 && !_no; i++)
                         {
                             if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == "None")
                             {
@@ -811,7 +813,8 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
 
                 if (Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.Artefact)
                 {
-                    for (int i = 0; i < 10; i++)
+                    if (Data.CharacterD[CharacterMotion._curCharacter].ArtChar.NameSubject == "None") _no = true;
+                    for (int i = 0; i < 10 && !_no; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.CharacterD[CharacterMotion._curCharacter].ArtChar.NameSubject &&
                             Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].State == Data.CharacterD[CharacterMotion._curCharacter].ArtChar.State)
@@ -857,7 +860,8 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
 
                 if (Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.Detector)
                 {
-                    for (int i = 0; i < 10; i++)
+                    if (Data.CharacterD[CharacterMotion._curCharacter].DetectorChar.NameSubject == "None") _no = true;
+                    for (int i = 0; i < 10 && !_no; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.CharacterD[CharacterMotion._curCharacter].DetectorChar.NameSubject &&
                             Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].State == Data.CharacterD[CharacterMotion._curCharacter].DetectorChar.State)
@@ -939,9 +943,9 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                     }
                 }
             }
-            // A drop on the curtain returns the item to the backpack by stacking or taking the
-            // first free slot.
-            if (eventData.pointerCurrentRaycast.gameObject.name == "CurtainInventory" && Inventory._currentSubject.NameSubject != "None")
+            // A drop on the curtain or on any other place that took nothing returns the item to
+            // the backpack by stacking or taking the first free slot.
+            if (Inventory._currentSubject.NameSubject != "None")
             {
                 for (int i = 0; i < 10; i++)
                 {
