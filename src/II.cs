@@ -190,6 +190,7 @@ public class II : MonoBehaviour {
                         if (Inventory._currentCharacterNumber == 0) {
                             CharacterMotion._curCharacter = 0;
                             GameObject.Find ("Data").GetComponent<Inventory>().CompleteDeadMove ();
+                            yield break;
                         }
 
                     }///////////////////////////////////////////////////////////////////////////////////// End of Death
@@ -395,9 +396,10 @@ public class II : MonoBehaviour {
     /// Keeps only the nearest enemy by straight world distance, ignoring hexes.
     /// </summary>
     public static void SortingEnemy(){//////////////сортировка целей,по расстояню
-        // Only enemies closer than 30 world units can be chosen. If none is, nearestN keeps its
-        // value from an earlier call.
+        // Only enemies closer than 30 world units can be chosen. If none is, Enemys is left
+        // empty.
         float MinDistNearEnemyInRange = 30;
+        bool found = false;
         SortingEnemys.Clear ();
         ConstructorChar nearestEnemy;
         for(int a = 0;a<Enemys.Count;a++)
@@ -406,9 +408,14 @@ public class II : MonoBehaviour {
         if(SortingEnemys[b] < MinDistNearEnemyInRange){
                 MinDistNearEnemyInRange=SortingEnemys[b];
                 nearestN = b;
+                found = true;
             }
-        // Enemys is left holding exactly one entry, so the range search below measures a single
+        // Enemys is left holding at most one entry, so the range search below measures a single
         // target.
+        if(!found){
+            Enemys.Clear ();
+            return;
+        }
         nearestEnemy=Enemys[nearestN];
         Enemys.Clear ();
         Enemys.Add (nearestEnemy);
@@ -1276,7 +1283,8 @@ public class II : MonoBehaviour {
         }
         // The move marker is set on the new first entry, which is the farthest hex the character
         // will walk to.
-        CharacterMotion._Turget.transform.position = GameObject.Find (CharacterMotion._NextGex[0].NameGex).transform.position;
+        if(CharacterMotion._NextGex.Count > 0)
+            CharacterMotion._Turget.transform.position = GameObject.Find (CharacterMotion._NextGex[0].NameGex).transform.position;
         
         
         if(CharacterMotion._NextGex.Count > 0){
