@@ -1056,9 +1056,10 @@ public partial class Inventory : MonoBehaviour
                     }
 
                     // The shown percentage is GameSpeed * 17.9 truncated. For example, a GameSpeed
-                    // of 5 shows 89%. Each button changes GameSpeed by 0.2.
+                    // of 5 shows 89%. Each button changes GameSpeed by 0.2; minus stops at 0.3 or less.
                     GUI.Label(new Rect(0, _posY4, _posY2, _posY8), "Скорость игры: " + (int)(DataManager.GameSpeed * 17.9f) + "%", _guiIconGroup);
-                    if (GUI.Button(new Rect(_posY2 + _posY8, _posY4, _posY8, _posY8), _minus, _guiIconGroup))
+                    if (GUI.Button(new Rect(_posY2 + _posY8, _posY4, _posY8, _posY8), _minus, _guiIconGroup) &&
+                        DataManager.GameSpeed > 0.3f)
                         DataManager.GameSpeed -= 0.2f;
                     if (GUI.Button(new Rect(_posY2, _posY4, _posY8, _posY8), _plus, _guiIconGroup))
                         DataManager.GameSpeed += 0.2f;
@@ -1819,7 +1820,7 @@ public partial class Inventory : MonoBehaviour
                                     // The basket empties the backpack slot last picked from the
                                     // strip below, found by _currentSubjNumber, not by the item
                                     // shown.
-                                    Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[_currentSubjNumber] = new NoneSub();
+                                    Data.CharacterD[0].CharBackpack[_currentSubjNumber] = new NoneSub();
                                     _currentSubject = Data._NoneSubject;
                                 }
                             }
@@ -1968,7 +1969,7 @@ public partial class Inventory : MonoBehaviour
                     if (_JoinBool)
                     {
                         //Присоединиться!
-                        if (DataManager.Status[Data.Points[_CurrentPoint[0]].ControlInt, CharacterMotion._curCharacter] > 2 &&
+                        if (DataManager.Status[Data.Points[_CurrentPoint[0]].ControlInt, Data.CharacterD[CharacterMotion._curCharacter].TypeChInt] > 2 &&
                             Data.Points[_CurrentPoint[0]].ControlInt != Data.CharacterD[CharacterMotion._curCharacter].TypeChInt)
                         {
                             // Joining needs reputation above 2, a different faction and standing
