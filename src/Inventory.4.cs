@@ -43,7 +43,7 @@ public partial class Inventory:MonoBehaviour{
 		// anomaly's Cache to have at least one slot.
 		if (ArtRespawnTime==199) {
 		for (int i=0;i<Data.Points.Count;i++) {
-				if (Data.Points[i].pointTypes == ConstructorPoints.PointTypes.Anomaly) Data.Points[i].Cache[0] = Data.Artefacts[UnityEngine.Random.Range(0, Data.Artefacts.Count - 1)];
+				if (Data.Points[i].pointTypes == ConstructorPoints.PointTypes.Anomaly) Data.Points[i].Cache[0] = Data.Artefacts[UnityEngine.Random.Range(0, Data.Artefacts.Count)];
 			}
 		}
 		// Every 25 ticks (and at 199), an ad counter above 7 goes back to 0, so the reward ladder
@@ -293,7 +293,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
 			// Counter 10 gives a random artefact from Data.Artefacts, which must be non-empty
 			// here.
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 1) {
 			_RewardAdvertisingSubject = new Armor6B5 ();
@@ -306,7 +306,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SIG550 ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 2) {
 			_RewardAdvertisingSubject = new MercenarySyit ();
@@ -319,7 +319,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new Bekas12 ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 3) {
 			_RewardAdvertisingSubject = new BerillSuit ();
@@ -332,7 +332,7 @@ public partial class Inventory:MonoBehaviour{
 				if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SVD ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 4) {
 			_RewardAdvertisingSubject = new ChN1Suit ();
@@ -345,7 +345,7 @@ public partial class Inventory:MonoBehaviour{
 				if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new Soul ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 5) {
 			_RewardAdvertisingSubject = new MonolithSuit ();
@@ -358,7 +358,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new WindFreedom ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill == 6) {
 			_RewardAdvertisingSubject = new ArmorDuty ();
@@ -371,7 +371,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SuitEcolog ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		// Skills 7 and 8 share one table, 9..11 share the next, and 12..14 the one after.
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill > 6&&Data.CharacterD [CharacterMotion._curCharacter].Skill <9) {
@@ -385,7 +385,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SuitEcolog ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill >8&&Data.CharacterD [CharacterMotion._curCharacter].Skill<12) {
 			_RewardAdvertisingSubject = new LR300ML ();
@@ -398,7 +398,7 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SVD ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+			if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill >11&&Data.CharacterD [CharacterMotion._curCharacter].Skill<15) {
 			_RewardAdvertisingSubject = new SIG550 ();
@@ -411,12 +411,12 @@ public partial class Inventory:MonoBehaviour{
 			if (_QuantityClipsOfAdvertising == 7) _RewardAdvertisingSubject = new SVD ();
 			if (_QuantityClipsOfAdvertising == 8) _RewardAdvertisingSubject = new AN94 ();
 			if (_QuantityClipsOfAdvertising == 9) _RewardAdvertisingSubject = new F1 ();
-				if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+				if (_QuantityClipsOfAdvertising == 10) _RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 		// Above 14, the reward is always a random artefact whatever the counter is. A negative
 		// Skill matches no tier and keeps the previous reward.
 		if (Data.CharacterD [CharacterMotion._curCharacter].Skill >14) {
-				_RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count - 1)];
+				_RewardAdvertisingSubject = Data.Artefacts [UnityEngine.Random.Range (0, Data.Artefacts.Count)];
 		}
 	}
 
