@@ -390,6 +390,7 @@ public class SaveLoad
 							{
 								Data._character.WeaponChar.NameSubject = charP._weaponCharName;
 								Data._character.WeaponChar.State = charP._weaponCharState;
+								Data._character.WeaponChar.SightInstallation = charP._weaponCharSightInstallation;
 							}
 							if (charP._artCharName != string.Empty)
 							{
@@ -413,6 +414,7 @@ public class SaveLoad
 									Data._character.CharBackpack[n].NameSubject = charP._CharBackpack[n];
 									Data._character.CharBackpack[n].State = charP._StateCharBackpack[n];
 									Data._character.CharBackpack[n].Stack = charP._StackCharBackpack[n];
+									Data._character.CharBackpack[n].SightInstallation = charP._StackCharBackpackWSI[n];
 									if (Data._character.CharBackpack[n].Stack == 0) Data._character.CharBackpack[n].Stack = 1;
 								}
 							}
