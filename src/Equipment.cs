@@ -239,15 +239,13 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                     reternSubj = i;
                     Inventory._currentSubjNumber = i;
 
-                    // This is the sale price to a regular dealer. Division happens before
-                    // multiplying by State, so precision is lost early. Cost 1000 gives 1000/3*2 =
-                    // 666, then 666/100 = 6, then 6*80 = 480 at State 80. Any cost under 150 sells
-                    // for 0.
+                    // This is the sale price to a regular dealer: two thirds of the cost, scaled
+                    // by State. Cost 1000 gives 1000*2/3 = 666, then 666*80/100 = 532 at State 80.
                     if (Data.Points[Inventory._CurrentPoint[0]].DealerInt != 11)
                     {
-                        Inventory._TradeCost = Inventory._currentSubject.CostSubject/ 3 * 2;
-                        Inventory._TradeCost /= 100;
+                        Inventory._TradeCost = Inventory._currentSubject.CostSubject * 2 / 3;
                         Inventory._TradeCost *= (int)Inventory._currentSubject.State;
+                        Inventory._TradeCost /= 100;
                     }
                     // Dealer 11 pays more for Artefact and MutantsSubject items and less for
                     // everything else.
@@ -255,17 +253,16 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                     {
                         if (Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.Artefact || Inventory._currentSubject.TypeSubj == ConstructorSubject.TypeSubject.MutantsSubject)
                         {
-                            // Cost 1000 gives 1000*8/7 = 1142, then 1142/100 = 11, then 11*80 =
-                            // 880 at State 80.
+                            // Cost 1000 gives 1000*8/7 = 1142, then 1142*80/100 = 913 at State 80.
                             Inventory._TradeCost = Inventory._currentSubject.CostSubject * 8 / 7;
                         }
                         if (Inventory._currentSubject.TypeSubj != ConstructorSubject.TypeSubject.Artefact && Inventory._currentSubject.TypeSubj != ConstructorSubject.TypeSubject.MutantsSubject)
                         {
-                            // Cost 1000 gives 250, then 250/100 = 2, then 2*80 = 160 at State 80.
+                            // Cost 1000 gives 250, then 250*80/100 = 200 at State 80.
                             Inventory._TradeCost = Inventory._currentSubject.CostSubject / 4;
                         }
-                        Inventory._TradeCost /= 100;
                         Inventory._TradeCost *= (int)Inventory._currentSubject.State;
+                        Inventory._TradeCost /= 100;
                     }
 
                     RefreshDCPanel();

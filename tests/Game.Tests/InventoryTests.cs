@@ -93,7 +93,7 @@ public class InventoryTests : GameTest
         Do("click [Change0]", "drag DC3 EquipmentBackpack1", "drag DC0 EquipmentBackpack2", "drag DC0 EquipmentBackpack2", "drag EquipmentBackpack9 DC0");
         Assert.Equal(obrez.NameSubject, Hero.CharBackpack[1].NameSubject);
         Assert.Equal(2, Hero.CharBackpack[2].Stack);
-        Assert.Equal(1800 - 532 - 2 * 160 + 600, Hero.Cash);
+        Assert.Equal(1800 - 532 - 2 * 160 + 666, Hero.Cash);
         Hero.Cash = 500;
         Do("drag DC5 EquipmentBackpack3", "click [Quit1]", "click [Quit1]");
         Assert.Equal("None", Hero.CharBackpack[3].NameSubject);
