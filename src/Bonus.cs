@@ -79,7 +79,7 @@ public class Bonus : MonoBehaviour
 				// This pack puts a random artefact in slot 1, which pushes the usual items one
 				// slot up, from 2 to 4. Data.Artefacts must hold at least one item, because
 				// indexing an empty list throws.
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				// This pack uses a higher threshold, 2500, than the shotgun packs. A weapon
 				// costing 2400 is swapped for an AK74, one costing 2600 is kept.
 				if(Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.CostSubject<2500) Data.CharacterD[CharacterMotion._curCharacter].WeaponChar=new AK74();
@@ -97,7 +97,7 @@ public class Bonus : MonoBehaviour
 				// Unlike pack 5, the artefact is equipped through ArtChar instead of going into
 				// the backpack, so slots 1 to 4 keep their usual order. Data.Artefacts must not be
 				// empty.
-				Data.CharacterD[CharacterMotion._curCharacter].ArtChar=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].ArtChar=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2]=new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3]=new Aptechka();
@@ -264,7 +264,7 @@ public class Bonus : MonoBehaviour
 				if(Data.CharacterD[CharacterMotion._curCharacter].WeaponChar.CostSubject<new AK74().CostSubject)Data.CharacterD[CharacterMotion._curCharacter].WeaponChar =new AK74();
 				// With the artefact in slot 1, the supplies move up to slots 2 to 4, and slot 5
 				// receives VOG25. CharBackpack must therefore hold index 5.
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -319,7 +319,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar =new AK74();
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -384,7 +384,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].WeaponChar =new IL86();
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -442,7 +442,7 @@ public class Bonus : MonoBehaviour
 			{
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -518,7 +518,7 @@ public class Bonus : MonoBehaviour
 			{
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -632,7 +632,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				// Data.Artefacts must not be empty. The same holds for every pack below that draws
 				// from it.
-				Data.CharacterD[CharacterMotion._curCharacter].ArtChar=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].ArtChar=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1] =new AntiXRay();
@@ -646,7 +646,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -657,7 +657,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -672,7 +672,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
 				// This pack adds no cash, unlike the other packs in group 10.
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -682,7 +682,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -693,7 +693,7 @@ public class Bonus : MonoBehaviour
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
 				Data.CharacterD[CharacterMotion._curCharacter].CurHealth+=5;
 				Data.CharacterD[CharacterMotion._curCharacter].Bleeding-=2;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();
@@ -729,7 +729,7 @@ public class Bonus : MonoBehaviour
 			{
 				Data.CharacterD[CharacterMotion._curCharacter].Cash+=500;
 				Data.CharacterD[CharacterMotion._curCharacter].Bonus=false;
-				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count-1)];
+				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[1]=Data.Artefacts[UnityEngine.Random.Range(0,Data.Artefacts.Count)];
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[2] =new AntiXRay();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[3] =new Bint();
 				Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[4] =new Aptechka();

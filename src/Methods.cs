@@ -383,17 +383,14 @@ public class Methods : MonoBehaviour {
                 {
                     Data.TaskCurrentCharacter.Add(new TaskAdditionalEmptySubj1());
                     Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].ImageTask = Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].ImageChar;
-                    // The upper bound Count - 1 is exclusive, so this pick and the reroll below
-                    // never choose the last entry of Data.Artefacts. The dealer restock further
-                    // down uses Count and can choose any entry.
-                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Artefacts[Random.Range(0, Data.Artefacts.Count - 1)];
+                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Artefacts[Random.Range(0, Data.Artefacts.Count)];
                     // If the hero already carries the chosen item, one reroll is made and then
                     // kept. Backpacks are scanned as exactly 10 slots throughout this file.
                     for (int i = 0; i < 10; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject.NameSubject)
                         {
-                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Artefacts[Random.Range(0, Data.Artefacts.Count - 1)];
+                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Artefacts[Random.Range(0, Data.Artefacts.Count)];
                             break;
                         }
                     }
