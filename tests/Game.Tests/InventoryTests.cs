@@ -32,6 +32,14 @@ public class InventoryTests : GameTest
         Do("click [Quit1]", "click [CompleteMove]", "wait 60");
         Assert.Equal(0, CharacterMotion._curCharacter);
         Assert.Equal(3, CharacterMotion._PointsMove);
+        // A weapon goes into an empty weapon slot even from a full backpack; a drop on the panel gives the item back.
+        Hero.CharBackpack[9] = new NoneSub();
+        Do("click [InvBut]", "drag EquipmentWeapon EquipmentBackpack9");
+        Hero.CharBackpack[1].Stack = 2;
+        Do("drag EquipmentBackpack1 EquipmentWeapon", "drag EquipmentBackpack0 EquipmentPanel");
+        Assert.Equal("Обрез", Hero.WeaponChar.NameSubject);
+        Assert.Equal(1, Hero.CharBackpack[1].Stack);
+        Assert.Equal("Энергетический напиток", Hero.CharBackpack[0].NameSubject);
         NoErrors();
     }
 
@@ -90,7 +98,9 @@ public class InventoryTests : GameTest
     {
         AtVillage();
         ConstructorSubject obrez = Data.Dealers[1].Product[DataManager.Status[0, 1], 3];
-        Do("click [Change0]", "drag DC3 EquipmentBackpack1", "drag DC0 EquipmentBackpack2", "drag DC0 EquipmentBackpack2", "drag EquipmentBackpack9 DC0");
+        Do("click [Change0]", "drag DC3 EquipmentBackpack1", "drag DC0 EquipmentBackpack2", "drag DC0 EquipmentBackpack2", "tap EquipmentBackpack9");
+        Assert.True(Shows("Цена: 666"));
+        Do("drag EquipmentBackpack9 DC0");
         Assert.Equal(obrez.NameSubject, Hero.CharBackpack[1].NameSubject);
         Assert.Equal(2, Hero.CharBackpack[2].Stack);
         Assert.Equal(1800 - 532 - 2 * 160 + 666, Hero.Cash);

@@ -76,7 +76,10 @@ public class TravelTests : GameTest
         Assert.True(GameObject.Find("Main Camera").GetComponent<AudioSource>().mute);
         Do("click [Touls]", "click [Help64Off]", "click [Exit64]", "click [Help64V]", "click [Down64]");
         Assert.True(Shows("Кол-во патронов в магазине"));
-        Do("click [Exit64]", "click [Touls]", "click Выйти в меню", "wait 1");
+        Do("click [Exit64]", "click [Touls]");
+        for (int i = 0; i < 25; i++) Do("click 4");
+        Assert.True(DataManager.GameSpeed > 0);
+        Do("click Выйти в меню", "wait 1");
         Assert.Equal("Menu", Application.loadedLevelName);
         NoErrors();
     }

@@ -188,4 +188,27 @@ public class TurnTests : GameTest
         Assert.False(Inventory._gameOver);
         NoErrors();
     }
+
+    [Fact]
+    public void AKillBonusIsGivenOnceAndOnePackASkill()
+    {
+        OnKordon();
+        ConstructorChar mutant = Data.CharacterD.First(c => c.TypeChInt == 9), soldier = Data.CharacterD[1];
+        mutant.Skill = 1;
+        mutant.Bonus = true;
+        float damage = mutant.WeaponChar.Damage;
+        soldier.TypeChInt = 8;
+        soldier.Skill = 5;
+        soldier.Bonus = true;
+        int cash = soldier.Cash;
+        foreach (ConstructorChar c in new[] { mutant, mutant, soldier })
+        {
+            CharacterMotion._curCharacter = Data.CharacterD.IndexOf(c);
+            Bonus.BonusCharacter();
+        }
+        CharacterMotion._curCharacter = 0;
+        Assert.Equal(damage + 0.5f, mutant.WeaponChar.Damage);
+        Assert.Equal(cash + 500, soldier.Cash);
+        Assert.Equal("LR-300ML", soldier.WeaponChar.NameSubject);
+    }
 }
