@@ -89,7 +89,7 @@ public class ChangeCaracter : MonoBehaviour
             {
                 Data.CharacterD[CharacterMotion._curCharacter].CurGexChar = Data.Points[i].curGexPoint;
                 Data.CharacterD[CharacterMotion._curCharacter].CharUnits.transform.position = Data.Points[i].curGexPoint.GexGO.transform.position;
-                Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count - 1)];
+                Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count)];
                 Debug.Log(Data.CharacterD[CharacterMotion._curCharacter].CharUnits.name + " " + Data.Points[i].namePoint);
                 z = true;
                 break;
@@ -111,7 +111,7 @@ public class ChangeCaracter : MonoBehaviour
             if (ListTemp.Count > 0) InFor = ListTemp[InFor];
             Data.CharacterD[CharacterMotion._curCharacter].CurGexChar = Data.Points[InFor].curGexPoint;
             Data.CharacterD[CharacterMotion._curCharacter].CharUnits.transform.position = Data.Points[InFor].curGexPoint.GexGO.transform.position;
-            Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count - 1)];
+            Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count)];
             Debug.Log(Data.CharacterD[CharacterMotion._curCharacter].CharUnits.name + " " + Data.Points[InFor].namePoint);
         }
     }

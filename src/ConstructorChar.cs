@@ -618,10 +618,9 @@ public class Flesh : ConstructorChar
     {
         ControlGamer = false;
         NameCharac = "Плоть";
-        // Random.Range with int arguments excludes the upper bound, so with Count - 1 as the bound
-        // the last entry of GexLib is never picked; a list of N tiles yields indices 0 to N-2. A
-        // list of one tile gives Range(0, 0), which returns 0.
-        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count - 1)];
+        // Random.Range with int arguments excludes the upper bound, so a list of N tiles yields
+        // indices 0 to N-1.
+        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count)];
         TaskGexChar = CurGexChar;
         CharUnits = UnityEngine.Object.Instantiate(UnityEngine.Resources.Load<GameObject>("Prefabs/CharacterIcon"));
         CharUnits.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Sprites/IconGroup/Flesh64");

@@ -148,9 +148,7 @@ public partial class Inventory : MonoBehaviour
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar == Data.Points[u].curGexPoint)
                         {
-                            // Random.Range with int arguments excludes the upper bound, so the
-                            // last hex in GexLib is never picked here.
-                            Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count - 1)];
+                            Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar = Gexa.GexLib[Random.Range(0, Gexa.GexLib.Count)];
                             break;
                         }
                         else if (Data.CharacterD[CharacterMotion._curCharacter].TaskGexChar != Data.Points[u].curGexPoint)

@@ -415,12 +415,12 @@ public class Methods : MonoBehaviour {
                 {
                     Data.TaskCurrentCharacter.Add(new TaskAdditionalEmptyWeapon1());
                     Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].ImageTask = Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].ImageChar;
-                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Weapons[Random.Range(0, Data.Weapons.Count - 1)];
+                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Weapons[Random.Range(0, Data.Weapons.Count)];
                     for (int i = 0; i < 10; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject.NameSubject)
                         {
-                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Weapons[Random.Range(0, Data.Weapons.Count - 1)];
+                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Weapons[Random.Range(0, Data.Weapons.Count)];
                             break;
                         }
                     }
@@ -502,12 +502,12 @@ public class Methods : MonoBehaviour {
                 {
                     Data.TaskCurrentCharacter.Add(new TaskAdditionalEmptySuit1());
                     Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].ImageTask = Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].ImageChar;
-                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Suits[Random.Range(0, Data.Suits.Count - 1)];
+                    Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Suits[Random.Range(0, Data.Suits.Count)];
                     for (int i = 0; i < 10; i++)
                     {
                         if (Data.CharacterD[CharacterMotion._curCharacter].CharBackpack[i].NameSubject == Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject.NameSubject)
                         {
-                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Suits[Random.Range(0, Data.Suits.Count - 1)];
+                            Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].QuestSubject = Data.Suits[Random.Range(0, Data.Suits.Count)];
                             break;
                         }
                     }

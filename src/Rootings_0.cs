@@ -12,10 +12,9 @@ public class Hog : ConstructorChar
         ControlGamer = false;
         NameCharac = "Кабан";
 
-        // Random.Range with int arguments excludes the upper bound, so with Count - 1 the last
-        // cell in GexLib is never chosen; a list of one cell makes the range (0, 0), which returns
-        // 0.
-        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count - 1)];
+        // Random.Range with int arguments excludes the upper bound, so any cell of GexLib can be
+        // chosen.
+        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count)];
         // The task cell starts equal to the current cell, so a new mutant has no pending move.
         TaskGexChar = CurGexChar;
 
@@ -63,7 +62,7 @@ public class Dog : ConstructorChar
         ControlGamer = false;
         NameCharac = "Слепой пес";
 
-        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count - 1)];
+        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count)];
         TaskGexChar = CurGexChar;
 
         CharUnits = GameObject.Instantiate((GameObject)Resources.Load("Prefabs/CharacterIcon"));
@@ -102,7 +101,7 @@ public class PseudoDog : ConstructorChar
         ControlGamer = false;
         NameCharac = "Псевдособака";
 
-        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count - 1)];
+        CurGexChar = Gexa.GexLib[UnityEngine.Random.Range(0, Gexa.GexLib.Count)];
         TaskGexChar = CurGexChar;
 
         CharUnits = GameObject.Instantiate((GameObject)Resources.Load("Prefabs/CharacterIcon"));
