@@ -61,6 +61,8 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
 
             // SlotSubject is reset first, so a drag that starts on nothing carries an empty item.
             SlotSubject = new NoneSub(); // Предмет без значений.
+            CABackpack_bool = false;
+            Dealer_bool = false;
 
             
             // The sweater cannot be taken off. It is what the suit slot falls back to when emptied
@@ -480,7 +482,7 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
             }
             // This refresh runs even when nothing was lifted, so the slots redraw on every drag
             // start in this mode.
-            RefreshDCPanel();
+            RefreshEquipmentPanel();
         }
 
         // Quest items cannot be discarded, whatever their source.
@@ -2481,22 +2483,22 @@ public class Equipment : MonoBehaviour, IDragHandler, IEndDragHandler, IBeginDra
                     if (Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].TypeSubj == ConstructorSubject.TypeSubject.Suit)
                     {
                         ContrAgentBackpack.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, wB * 2);
-                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wBi / 2, Inventory._posY16);
+                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wB / 2, Inventory._posY16);
                     }
                     if (Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].TypeSubj == ConstructorSubject.TypeSubject.Weapon && Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].NameSubject != "ПМ")
                     {
                         ContrAgentBackpack.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, wB * 4);
-                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wBi, Inventory._posY16);
+                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wB, Inventory._posY16);
                     }
                     if (Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].TypeSubj == ConstructorSubject.TypeSubject.Weapon && Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].NameSubject == "ПМ")
                     {
                         ContrAgentBackpack.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, wB * 1.9f);
-                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wBi / 3, Inventory._posY16);
+                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wB / 3, Inventory._posY16);
                     }
                     if (Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].TypeSubj != ConstructorSubject.TypeSubject.Suit && Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].TypeSubj != ConstructorSubject.TypeSubject.Weapon)
                     {
                         ContrAgentBackpack.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, wB * 1.9f);
-                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wBi / 3, Inventory._posY16);
+                        ContrAgentBackpack.transform.GetChild(0).transform.GetChild(0).localPosition = new Vector3(wB / 3, Inventory._posY16);
                     }
 
                     if (Data.CharacterD[Inventory._currentCharacterNumber].CharBackpack[i].Stack > -1)

@@ -1472,18 +1472,16 @@ public partial class Inventory : MonoBehaviour
                                                 "Исправность: " + (int) _currentSubject.State + "%", _guiIconGroup);
                                         }
 
-                                        // Subtracting State * -5 adds five per point of State, so
-                                        // the price rises with condition. For example, cost 3000
-                                        // and State 40 gives 3000 / 100 + 200 = 230. The cast
-                                        // truncates before the value is stored as a float.
+                                        // A hundredth of the cost plus five per missing point of
+                                        // State. For example, cost 3000 and State 40 gives
+                                        // 3000 / 100 + 60 * 5 = 330. The cast truncates before
+                                        // the value is stored as a float.
                                         float costRepeir = (int) (_currentSubject.CostSubject / 100 -
-                                                      _currentSubject.State * -5f);
+                                                      (_currentSubject.State - 100) * 5f);
                                         if (_currentSubject.State < 100)
                                         {
-                                            // Cash must be strictly greater than the price. With
-                                            // exactly the price, the player sees "Недостаточно
-                                            // денег".
-                                            if (Data.CharacterD[CharacterMotion._curCharacter].Cash > costRepeir)
+                                            // Cash equal to the price is enough, as for a purchase.
+                                            if (Data.CharacterD[CharacterMotion._curCharacter].Cash >= costRepeir)
                                             {
                                                 if (GUI.Button(new Rect(_posY5 + _posY3, _posY10, _posX3, _posY10),
                                                     "Ремонтировать за: " + costRepeir,
@@ -1615,6 +1613,8 @@ public partial class Inventory : MonoBehaviour
                                     }
                                 }
                             }
+                    CurWeigh();
+                    MoveCalc();
                     GUI.Label(new Rect(_posLeftY8, _posY2, _posY8, _posY8), _OverloadMove, _guiIconGroup);
                     GUI.Label(new Rect(_posX2 + _posY4 + _posY16, _posY2, _posX3, _posY16), "вес экипировки: " + (int)_CurWeigh + " кг",
                         _ComentsFont);
@@ -2044,7 +2044,7 @@ public partial class Inventory : MonoBehaviour
                         GUI.Label(new Rect(_posY4, 0, _posLeftY4, _posY4),
                             "Твой авторитет в группирове вырос достаточно, чтобы руководить другими бойцами:",
                             _guiIconGroup);
-                        if (_FigherGroup.Count < 1)
+                        if (_FigherGroup.Count < 2)
                             GUI.Label(new Rect(_posY4, _posY2, _posLeftY4, _posY4),
                                 "Поблизости пока нет бойцов твоей группировки.",
                                 _guiIconGroup);

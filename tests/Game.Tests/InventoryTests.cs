@@ -108,6 +108,9 @@ public class InventoryTests : GameTest
         Do("drag DC5 EquipmentBackpack3", "click [Quit1]", "click [Quit1]");
         Assert.Equal("None", Hero.CharBackpack[3].NameSubject);
         Assert.Equal(500, Hero.Cash);
+        // After a purchase the equipped weapon can still be thrown away.
+        Do("click [InvBut]", "drag EquipmentWeapon Basket");
+        Assert.Equal("None", Hero.WeaponChar.NameSubject);
         NoErrors();
     }
 
@@ -117,14 +120,19 @@ public class InventoryTests : GameTest
         AtVillage();
         Hero.WeaponChar.State = 40;
         Hero.SuitChar.State = 50;
-        Do("click [repairs96]", "tap EquipmentWeapon", "click Ремонтировать за: 202");
+        // A hundredth of the cost plus five per missing point: 200 / 100 + 60 * 5.
+        Do("click [repairs96]", "tap EquipmentWeapon", "click Ремонтировать за: 302");
         Assert.Equal(100, Hero.WeaponChar.State);
-        Assert.Equal(1598, Hero.Cash);
+        Assert.Equal(1498, Hero.Cash);
         Do("tap EquipmentWeapon");
         Assert.True(Shows("Предмет исправен"));
-        Hero.Cash = 200;
+        Hero.Cash = 258;
         Do("tap EquipmentSuit");
         Assert.True(Shows("Недостаточно денег"));
+        Hero.Cash = 259;
+        Do("tap EquipmentSuit", "click Ремонтировать за: 259");
+        Assert.Equal(100, Hero.SuitChar.State);
+        Assert.Equal(0, Hero.Cash);
         Do("click [Quit1]", "click [Quit1]");
         NoErrors();
     }
