@@ -166,10 +166,6 @@ public partial class Inventory : MonoBehaviour
     /// </summary>
     public static void SelectTask()
     {
-        // This distance is measured before the marker is moved, so it uses last call's marker
-        // position.
-        var _numbTemp = Vector3.Distance(Data.CharacterD[CharacterMotion._curCharacter].CharUnits.transform.position, CharacterMotion.taskIcon.transform.position);
-
         // A quest point named empty or "None" on the current map hides both marker and arrow.
         if (Data.TaskAll[_TaskNum].MapName == Application.loadedLevelName && Data.TaskAll[_TaskNum].NamePointTask != string.Empty && Data.TaskAll[_TaskNum].NamePointTask != "None")
         {
@@ -421,7 +417,8 @@ public partial class Inventory : MonoBehaviour
                 }
             }
             // The arrow is kept only when the hero is more than 3 units from the marker, so it
-            // vanishes next to the exit.
+            // vanishes next to the exit. The distance is measured after the marker is placed.
+            var _numbTemp = Vector3.Distance(Data.CharacterD[CharacterMotion._curCharacter].CharUnits.transform.position, CharacterMotion.taskIcon.transform.position);
             if (CharacterMotion.arrow.activeSelf && _numbTemp > 3)
             {
                 CharacterMotion.arrow.SetActive(true);

@@ -551,13 +551,12 @@ public class Methods : MonoBehaviour {
                         }
                     }
                     // This checks whether the last offer is already a killer task. If the first
-                    // loop found no target, the same search runs a second time; it finds the same
-                    // first match or none.
+                    // loop found no target, the search runs again for the dealer's second enemy.
                     if(Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].NameTask != "Ликвидатор")
                     {
                         for (int i = 0; i < Data.CharacterD.Count; i++)
                         {
-                            if (Data.CharacterD[i].TypeChInt == Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].Enemy0 && Data.CharacterD[i].Life == true)
+                            if (Data.CharacterD[i].TypeChInt == Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].Enemy1 && Data.CharacterD[i].Life == true)
                             {
                                 Data.TaskCurrentCharacter.Add(new TaskAdditionalKiller1());
                                 Data.TaskCurrentCharacter[Data.TaskCurrentCharacter.Count - 1].ImageTask = Data.Dealers[Data.Points[Inventory._CurrentPoint[0]].ControlInt].ImageChar;
@@ -851,8 +850,7 @@ public class Methods : MonoBehaviour {
                 break;
             }
 
-            // The break below exits only the slot loop, not the task loop. Later task checks in
-            // the same pass still run on the next index.
+            // The return below ends the hand-in, so later task checks in the same pass don't run.
             if (Data.TaskAll[i].NameTask == "Принести Схемы Выжигателя" && Data.TaskAll[i].NamePointTask == Data.Points[Inventory._CurrentPoint[0]].namePoint)
             {
                 for(int k = 0; k < 10; k++)
@@ -893,7 +891,7 @@ public class Methods : MonoBehaviour {
                     {
                             DataManager.Status[Data.Points[Inventory._CurrentPoint[0]].ControlInt, 0] = 9;
                     }
-                    break;
+                    return;
                     }
                 }
             }
@@ -937,7 +935,7 @@ public class Methods : MonoBehaviour {
                         {
                             DataManager.Status[Data.Points[Inventory._CurrentPoint[0]].ControlInt, 0] = 9;
                         }
-                        break;
+                        return;
                     }
                 }
             }
@@ -972,7 +970,7 @@ public class Methods : MonoBehaviour {
                         Inventory._CurtainIconCharacterU.SetActive(false);
 
                         Inventory._heroInTask = Data.CharacterD[0].CurGexChar.NameGex;
-                        break;
+                        return;
                     }
                 }
             }
@@ -1017,7 +1015,7 @@ public class Methods : MonoBehaviour {
                         {
                             DataManager.Status[Data.Points[Inventory._CurrentPoint[0]].ControlInt, 0] = 9;
                         }
-                        break;
+                        return;
                     }
                 }
             }
@@ -1072,7 +1070,7 @@ public class Methods : MonoBehaviour {
                         {
                             DataManager.Status[1, 0] = 0;
                         }
-                        break;
+                        return;
                     }
                 }
             }
@@ -1137,7 +1135,7 @@ public class Methods : MonoBehaviour {
                                 Data.CharacterD[n].WeaponChar = new Winchester1300();
                             }
                         }
-                        break;
+                        return;
                     }
                 }
             }
@@ -1200,7 +1198,7 @@ public class Methods : MonoBehaviour {
                                 Data.CharacterD[n].SuitChar = new BanditVeteran();
                             }
                         }
-                        break;
+                        return;
                     }
                 }
             }
@@ -1352,7 +1350,7 @@ public class Methods : MonoBehaviour {
                     i = Data.TaskAll.Count - 1;
                 }
             }
-            if (Data.TaskAll[i].NameTask == "Декодер доставлен")
+            if (Data.TaskAll[i].NameTask == "Декодер доставлен" || Data.TaskAll[i].NameTask == "Солдатский паек")
             {
                 Inventory.SoundMenu.clip = Inventory.effectObjective;
                 Inventory.SoundMenu.Play();

@@ -252,9 +252,8 @@ public class SaveLoad
 				}
 				Data.TaskAll.Clear();
 
-				// Each task name selects a concrete task class. A name that matches no line leaves
-				// Data._tasks holding the previous iteration's object, so that object would be
-				// added again. Two spellings of the lost-target name are accepted.
+				// Each task name selects a concrete task class; every name a task carries has its
+				// line. Two spellings of the lost-target name are accepted.
 				foreach (TaskForSave task in saveMap.staS._task)
 				{
 					if (task._nameTask == "Найти Механика") Data._tasks = new TaskGlobal0();
@@ -278,6 +277,7 @@ public class SaveLoad
 					if (task._nameTask == "Награда ЧН") Data._tasks = new TaskAdditional4();
 					if (task._nameTask == "Бывай, ЧН") Data._tasks = new TaskAdditional5();
 					if (task._nameTask == "Достать артефакт") Data._tasks = new TaskAdditionalEmptySubj1();
+					if (task._nameTask == "Получить вознаграждение") Data._tasks = new TaskAdditionalEmptySubj2();
 					if (task._nameTask == "Принести Схемы Выжигателя") Data._tasks = new TaskAdditionalEmptyMonolith();
 					if (task._nameTask == "Братство Монолита") Data._tasks = new TaskAdditionalEmptyMonolith1();
 
@@ -290,6 +290,7 @@ public class SaveLoad
 					if (task._nameTask == "Доставить партию комбинезонов") Data._tasks = new TaskAdditionalFindSuitBox();
 					if (task._nameTask == "Братва экипирована") Data._tasks = new TaskAdditionalFindSuitBox0();
 					if (task._nameTask == "Принести Декодер") Data._tasks = new TaskAdditionalDecoderMonolith();
+					if (task._nameTask == "Декодер доставлен") Data._tasks = new TaskAdditionalDecoderMonolith0();
 					if (task._nameTask == "Принести съедобные припасы") Data._tasks = new TaskAdditionalArmFood();
 					if (task._nameTask == "Солдатский паек") Data._tasks = new TaskAdditionalArmFood0();
 					if (task._nameTask == "Достать оружие") Data._tasks = new TaskAdditionalEmptyWeapon1();
@@ -303,9 +304,11 @@ public class SaveLoad
 					if (task._nameTask == "Проводник") Data._tasks = new TaskAdditionalGuide1();
 					if (task._nameTask == "Заказчик на месте") Data._tasks = new TaskAdditionalGuide2();
 					if (task._nameTask == "Награда проводника") Data._tasks = new TaskAdditionalGuide2_5();
+					if (task._nameTask == "Бывай...") Data._tasks = new TaskAdditionalGuide3();
 					if (task._nameTask == "Заказчик погиб") Data._tasks = new TaskAdditionalGuideFail();
 					if (task._nameTask == "Помощь группировке") Data._tasks = new TaskAdditionalBalans0();
 					if (task._nameTask == "Награда за поддержку") Data._tasks = new TaskAdditionalBalans1();
+					if (task._nameTask == "До встречи...") Data._tasks = new TaskAdditionalBalans2();
 					if (task._nameTask == "Провал задания группировки") Data._tasks = new TaskAdditionalBalansFail();
 					if (task._nameTask == "Не оказанная помощь...") Data._tasks = new TaskAdditionalBalansFail0();
 
@@ -335,9 +338,8 @@ public class SaveLoad
 						Data._tasks.NumberEnemy = task._numberEnemy;
 						Data._tasks.GroupName = task._groupName;
 						Data._tasks.NumberDealer = task._numberDealer;
-						// NumberDealer picks the portrait shown for the task. Values 9 and 10
-						// share one icon, and any value outside 1–11 leaves the constructor's
-						// image in place.
+						// NumberDealer picks the portrait shown for the task, the dealer's own
+						// ImageChar. Any value outside 1–11 leaves the constructor's image in place.
 						if (Data._tasks.NumberDealer == 1) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconStalkerSuit128");
 						if (Data._tasks.NumberDealer == 2) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharCloak128");
 						if (Data._tasks.NumberDealer == 3) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharBerill128");
@@ -346,8 +348,8 @@ public class SaveLoad
 						if (Data._tasks.NumberDealer == 6) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharWindFreedom128");
 						if (Data._tasks.NumberDealer == 7) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharChN_1_128");
 						if (Data._tasks.NumberDealer == 8) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharMonolit128");
-						if (Data._tasks.NumberDealer == 9) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharSweater128");
-						if (Data._tasks.NumberDealer == 10) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconCharSweater128");
+						if (Data._tasks.NumberDealer == 9) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/Izlom128");
+						if (Data._tasks.NumberDealer == 10) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/iconZombySuit128");
 						if (Data._tasks.NumberDealer == 11) Data._tasks.ImageTask = (Texture2D)Resources.Load("Sprites/IconChar/saharov128");
 					}
 					Data.TaskAll.Add(Data._tasks);
@@ -594,6 +596,7 @@ public class SaveLoad
 									Data.point.Cache[n].NameSubject = charP._CharBackpack[n];
 									Data.point.Cache[n].State = charP._StateCharBackpack[n];
 									Data.point.Cache[n].Stack = charP._StackCharBackpack[n];
+									Data.point.Cache[n].SightInstallation = charP._StackCharBackpackWSI[n];
 									if (Data.point.Cache[n].Stack == 0) Data.point.Cache[n].Stack = 1;
 								}
 							}
@@ -703,6 +706,7 @@ public class SaveLoad
 					charP._suitCharState = Data.CharacterD[0].SuitChar.State;
 					charP._weaponCharName = Data.CharacterD[0].WeaponChar.NameSubject;
 					charP._weaponCharState = Data.CharacterD[0].WeaponChar.State;
+					charP._weaponCharSightInstallation = Data.CharacterD[0].WeaponChar.SightInstallation;
 					charP._artCharName = Data.CharacterD[0].ArtChar.NameSubject;
 					charP._detectorCharName = Data.CharacterD[0].DetectorChar.NameSubject;
 					charP._skill = Data.CharacterD[0].Skill;
@@ -805,6 +809,7 @@ public class SaveLoad
 					charP._suitCharState = Data.CharacterD[0].SuitChar.State;
 					charP._weaponCharName = Data.CharacterD[0].WeaponChar.NameSubject;
 					charP._weaponCharState = Data.CharacterD[0].WeaponChar.State;
+					charP._weaponCharSightInstallation = Data.CharacterD[0].WeaponChar.SightInstallation;
 					charP._artCharName = Data.CharacterD[0].ArtChar.NameSubject;
 					charP._detectorCharName = Data.CharacterD[0].DetectorChar.NameSubject;
 					charP._skill = Data.CharacterD[0].Skill;
@@ -840,6 +845,7 @@ public class SaveLoad
 			union._suitCharState = Inventory.UnionCharacter.SuitChar.State;
 			union._weaponCharName = Inventory.UnionCharacter.WeaponChar.NameSubject;
 			union._weaponCharState = Inventory.UnionCharacter.WeaponChar.State;
+			union._weaponCharSightInstallation = Inventory.UnionCharacter.WeaponChar.SightInstallation;
 			union._artCharName = Inventory.UnionCharacter.ArtChar.NameSubject;
 			union._detectorCharName = Inventory.UnionCharacter.DetectorChar.NameSubject;
 			union._skill = Inventory.UnionCharacter.Skill;

@@ -22,6 +22,7 @@ public class TaskTests : GameTest
         Assert.Equal("Достать артефакт|Деревня новичков", Data.TaskAll.Last().NameTask + "|" + Data.TaskAll.Last().NamePointTask);
         for (int n = 0; n < 6 && !Shows("Работы пока нет"); n++) Do("click Принять");
         Assert.True(Shows("Работы пока нет"));
+        Data.TaskAll.Add(new TaskAdditionalGuide3());
         string[] taken = Tasks();
         Do("click [Quit1]", "click [Quit1]", "click [Touls]", "click Сохранить игру", "click Save 1", "click Загрузить игру", "click Load 1", "wait 1");
         Assert.Equal(taken, Tasks());
@@ -86,6 +87,32 @@ public class TaskTests : GameTest
         Do("click [Exit64]", "click [queue00]");
         Assert.True(Shows("Персонажи на локации:") && Shows(fighter.NameCharac));
         Do("click [Exit64]");
+        NoErrors();
+    }
+
+    [Fact]
+    public void RationsHandedInArePaidAndTheirFinishedStageLeavesTheLog()
+    {
+        AtVillage();
+        Data.TaskAll.Add(new TaskAdditionalArmFood { NamePointTask = "Деревня новичков", QuestSubject = new Stew() });
+        Data.CharacterD[0].CharBackpack[1] = new Stew { Stack = 4 };
+        int cash = Data.CharacterD[0].Cash;
+        Do("click [Stock96]", "click 1", "click [Quit1]");
+        Assert.Equal(cash + 300, Data.CharacterD[0].Cash);
+        Assert.Equal(2, Data.TaskAll.Count);
+        NoErrors();
+    }
+
+    [Fact]
+    public void AKillerTaskTargetsTheSecondEnemyWhenTheFirstHasNoLivingUnit()
+    {
+        AtVillage();
+        DataManager.Status[1, 0] = 5;
+        foreach (ConstructorChar bandit in Data.CharacterD.Where(c => c.TypeChInt == Data.Dealers[1].Enemy0)) bandit.Life = false;
+        Do("click [Use]", "click Ликвидатор", "click Принять");
+        ConstructorChar target = Data.CharacterD[Data.TaskAll.Last().NumberTurgetInData];
+        Assert.Equal("Ликвидатор", Data.TaskAll.Last().NameTask);
+        Assert.Equal(Data.Dealers[1].Enemy1, target.TypeChInt);
         NoErrors();
     }
 
