@@ -57,11 +57,9 @@ public class CharacterMotion : MonoBehaviour
     //-----Движение------
     public static int _DistansMove = 0;
     /// <summary>
-    /// Integer division happens before the float conversion. For example, 1080 / 288 gives 3, not
-    /// 3.75. On screens narrower than 288 pixels this is 0, and the swipe division becomes a
-    /// division by zero.
+    /// The screen width in units of 288 pixels, as a float: 1080 / 288f gives 3.75.
     /// </summary>
-    public static float coefficientScreen = (Screen.width / 288);
+    public static float coefficientScreen = (Screen.width / 288f);
     public static float coefficientSpeedSwipe = 0.17f;
     public static Vector3 posSwipe0, posSwipe1, posSwipe2;
     private static Vector3 vectorOfSwipe;
@@ -180,8 +178,8 @@ public class CharacterMotion : MonoBehaviour
                     // clip on the unit, and 6 and 2 play the right clip on the menu source.
                     if (_PointsMove == 0 || _PointsMove == 4)
                     {
-                        Data.CharacterD[Inventory._currentCharacterNumber].CharUnits.GetComponent<AudioSource>().clip = Data.CharacterD[_curCharacter].AudioStep_L;
-                        Data.CharacterD[Inventory._currentCharacterNumber].CharUnits.GetComponent<AudioSource>().Play();
+                        Data.CharacterD[_curCharacter].CharUnits.GetComponent<AudioSource>().clip = Data.CharacterD[_curCharacter].AudioStep_L;
+                        Data.CharacterD[_curCharacter].CharUnits.GetComponent<AudioSource>().Play();
                     }
                     if (_PointsMove == 2 || _PointsMove == 6)
                     {

@@ -223,7 +223,7 @@ public class PseudoDogSkin : ConstructorSuit
 		TextureSubject = Resources.Load("Sprites/IconChar/PseudoDogSkin") as Texture2D;
 		IconCharacter = Resources.Load("Sprites/IconChar/PseudoDogSkin") as Texture2D;
 		IconCharacterDead = Resources.Load("Sprites/IconChar/Mutant128Dead") as Texture2D;
-		AudioSlot = Resources.Load("Sprites/Sound/Suit/inv_ruck") as AudioClip;
+		AudioSlot = Resources.Load("Sound/Suit/inv_ruck") as AudioClip;
 		CostSubject = 1000;
 		WeightSubject = 7;
 		Protection = 32;

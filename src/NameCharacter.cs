@@ -276,7 +276,7 @@ public class NameCharacter : MonoBehaviour
 		NameCharacter.NameCharLib[109] = "Рамон";
 		// The final first-name slot is set to an empty string rather than left null.
 		NameCharacter.NameCharLib[110] = string.Empty;
-		// Surnames go into a 90-slot array. Slots 70 and 80 are never assigned, so they stay null.
+		// Surnames go into a 90-slot array, every slot assigned.
 		NameCharacter.SurnameCharLib[0] = "Андреев";
 		NameCharacter.SurnameCharLib[1] = "Андреенко";
 		NameCharacter.SurnameCharLib[2] = "Антонченко";
@@ -347,6 +347,7 @@ public class NameCharacter : MonoBehaviour
 		NameCharacter.SurnameCharLib[67] = "Тихомиров";
 		NameCharacter.SurnameCharLib[68] = "Татаринов";
 		NameCharacter.SurnameCharLib[69] = "Татаркин";
+		NameCharacter.SurnameCharLib[70] = "Тарасов";
 		NameCharacter.SurnameCharLib[71] = "Тулин";
 		NameCharacter.SurnameCharLib[72] = "Терешкин";
 		NameCharacter.SurnameCharLib[73] = "Тришкин";
@@ -356,6 +357,7 @@ public class NameCharacter : MonoBehaviour
 		NameCharacter.SurnameCharLib[77] = "Шмаров";
 		NameCharacter.SurnameCharLib[78] = "Черкасов";
 		NameCharacter.SurnameCharLib[79] = "Чудилин";
+		NameCharacter.SurnameCharLib[80] = "Чернов";
 		NameCharacter.SurnameCharLib[81] = "Корниенко";
 		NameCharacter.SurnameCharLib[82] = "Пулин";
 		NameCharacter.SurnameCharLib[83] = "Дулин";
@@ -484,7 +486,7 @@ public class NameCharacter : MonoBehaviour
 		NameCharacter.NameMutantFemenineLib[18] = " Мусорщица";
 		NameCharacter.NameMutantFemenineLib[19] = " Канибальщица";
 		NameCharacter.NameMutantFemenineLib[20] = " Зверюженция";
-		NameCharacter.NameMutantFemenineLib[21] = " Пещернаяй";
+		NameCharacter.NameMutantFemenineLib[21] = " Пещерная";
 		NameCharacter.NameMutantFemenineLib[22] = " Песочная";
 		NameCharacter.NameMutantFemenineLib[23] = " Злющая";
 		NameCharacter.NameMutantFemenineLib[24] = " Горная";
@@ -541,7 +543,7 @@ public class NameCharacter : MonoBehaviour
 		NameCharacter.NameMutantFemenineLib[73] = "Громкая";
 		NameCharacter.NameMutantFemenineLib[74] = "Чудная";
 		NameCharacter.NameMutantFemenineLib[75] = "Болотная";
-		NameCharacter.NameMutantFemenineLib[76] = "Полевой";
+		NameCharacter.NameMutantFemenineLib[76] = "Полевая";
 		NameCharacter.NameMutantFemenineLib[77] = "Падальщица";
 		NameCharacter.NameMutantFemenineLib[78] = "Мусорщица";
 		NameCharacter.NameMutantFemenineLib[79] = "Пятиногая";

@@ -1084,8 +1084,8 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 		{
 			CharacterMotion._NextGex[ai].GexGO.GetComponent<SpriteRenderer>().color = new Color(0.65f, 0.65f, 0.5f, 0.8f);
 		}
-		// _StateCharacter is assigned here and again further down, and the final line of the
-		// method always leaves it false.
+		// _StateCharacter is assigned here, and NavigationTaskPoint sets it again from the
+		// points left.
 		if(CharacterMotion._DistansMove < CharacterMotion._PointsMove)
 		{
 			Inventory._StateCharacter = true;
@@ -1128,7 +1128,6 @@ public class PointAndChar : MonoBehaviour, IPointerDownHandler
 		{
 			Inventory._StateCharacter = false;
 		}
-		Inventory._StateCharacter = false;
 	}
 	
 	/// <summary>

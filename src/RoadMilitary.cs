@@ -20,7 +20,7 @@ public class RoadMilitary : ConstructorPoints
     // TeleportName is shown to the player, while Teleport is the map key, which is spelled
     // "Military".
     Teleport = "Military";
-    TeleportName = " на военные слады";
+    TeleportName = " на военные склады";
     TeleportGex = Gexa.GexLib[180];
   }
 }

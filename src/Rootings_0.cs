@@ -170,9 +170,9 @@ public class Zomby : ConstructorChar
         TypeChInt = 10;
 
         AudioDeath = (AudioClip)Resources.Load("Sound/human/zombie_take_damage_3");
-        // Only the left step sound is set, picked at random from a shared array; the right step
-        // keeps its base-class value.
+        // Both step sounds are picked at random from a shared array.
         AudioStep_L = NameCharacter.StepZomby[UnityEngine.Random.Range(0, NameCharacter.StepZomby.Length)];
+        AudioStep_R = NameCharacter.StepZomby[UnityEngine.Random.Range(0, NameCharacter.StepZomby.Length)];
     }
 }
 

@@ -17,6 +17,16 @@ public class MapTests : GameTest
     }
 
     [Fact]
+    public void ARoutePlottedToTheTaskPointShowsTheMoveButtonAndIsWalked()
+    {
+        OnKordon();
+        Do("tap -6x-4y", "tap Добраться до точки: Деревня новичков", "tap Проложить маршрут", "click [Stay2]", "wait 3");
+        Assert.NotEqual("-7x-4y", Data.CharacterD[0].CurGexChar.NameGex);
+        Assert.Equal(0, CharacterMotion._PointsMove);
+        NoErrors();
+    }
+
+    [Fact]
     public void AHexTapUnderTheInventoryScreenLandsOnItsCurtain()
     {
         OnKordon();
