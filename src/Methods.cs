@@ -1233,12 +1233,12 @@ public class Methods : MonoBehaviour {
                 Inventory._TaskNum = 0;
                 Data.TaskAll.RemoveAt(i);
                 // After RemoveAt, index i holds the next task, and the later checks in this pass
-                // read that task. The clamp keeps i in range when the last task was removed. If
-                // the list becomes empty, i becomes -1; the next check then indexes -1, and the
-                // loop ends only after the increment.
+                // read that task. The clamp keeps i in range when the last task was removed, and
+                // the pass ends once the list is empty.
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "До встречи...")
@@ -1250,6 +1250,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Бывай, сталкеры...")
@@ -1261,6 +1262,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Бывай, банда...")
@@ -1272,6 +1274,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Бывай служивые...")
@@ -1283,6 +1286,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             // This name and the ones after it without a clamp break right after removal, so only
@@ -1304,6 +1308,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Отчет разведчиков")
@@ -1315,6 +1320,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Динамит доставлен")
@@ -1326,6 +1332,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Братва вооружена")
@@ -1337,6 +1344,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Братва экипирована")
@@ -1348,6 +1356,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             if (Data.TaskAll[i].NameTask == "Декодер доставлен" || Data.TaskAll[i].NameTask == "Солдатский паек")
@@ -1359,6 +1368,7 @@ public class Methods : MonoBehaviour {
                 if (i >= Data.TaskAll.Count)
                 {
                     i = Data.TaskAll.Count - 1;
+                    if (i < 0) break;
                 }
             }
             // This task is only removed while character 0 is active.

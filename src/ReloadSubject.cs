@@ -1464,8 +1464,8 @@ public static class ReloadSubject
     /// </summary>
     public static void WeaponOfDeadChar()
     {
-        // The weapon transfer sits inside this check too, so a character without a detector never
-        // gets a weapon copied into the pack.
+        // The weapon transfer sits inside this check too. A character without a detector holds
+        // NoneSub there, so the check passes and the weapon is still copied into the pack.
         if (Data.CharacterD[Inventory._currentCharacterNumber].DetectorChar != null)
         {
             // The character at index 0 never gets a detector moved, but it does still get the
